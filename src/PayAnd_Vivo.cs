@@ -1,0 +1,66 @@
+using UnityEngine;
+using System;
+
+public class PayAnd_Vivo: AbstractPayPlugin {
+    
+	//vivo支付
+	public int pluginID = 0; 
+	public override void Pay (int payPointNum)
+	{
+		PlatformUtil.Instance.Pay_Order ("0", GetPayCode(payPointNum), BuyInfoModel.GetItemName (BuyInfoModel.getCurrentPayInfo ()),string.Format("{0:F2}",BuyInfoModel.getCurrentPayInfo().Currency/100));
+	}
+
+	private string GetPayCode(int payPointNum)
+	{
+		if (pluginID == 0) {
+			pluginID = PlatformUtil.Instance.Pay_GetPluginID();
+		}
+		if ((pluginID & 1) > 0)
+		{
+			return PaymentSettings.PayPointInfo_MM[payPointNum];
+		}
+		if ((pluginID & 8) > 0)
+		{
+			return PaymentSettings.PayPointInfo_CM[payPointNum, 1];
+		}
+		if ((pluginID & 2) > 0)
+		{
+			return PaymentSettings.PayPointInfo_CU[payPointNum, 0];
+		}
+		if ((pluginID & 4) > 0)
+		{
+			return PaymentSettings.PayPointInfo_CT[payPointNum];
+		}
+		return "0000";
+	}
+
+	//vivo支付失败code含义：6001用户取消订购
+	public override int HandleFailedCode(string codeStr)
+	{
+		int result = 0;
+		if (!String.IsNullOrEmpty(codeStr)) {
+			try{
+				int code = int.Parse(codeStr);
+				switch(code)
+				{
+				case 6001:
+				{
+					return Payment.PAY_RESULT_CODE_USER_CANCEL;
+				}
+				default:
+					return code;
+				}
+			}catch(Exception ignore){}
+		}
+		return result;
+	}
+
+	public override Payment.UMengPaySource GetUMengPaySource ()
+	{
+		return Payment.UMengPaySource.USER_OPPO;
+	}
+
+	public override bool IsValidPayPoint (int payPointNum){
+		return true;
+	}
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// 请求领取比赛奖励请求
+/// </summary>
+public class RequestGetAwardQuery : RequestQueryBase
+{
+    public int? userId { get; set; }
+    public int? matchId { get; set; }
+    public string userName { get; set; }
+    public string realName { get; set; }
+    public string phoneNum { get; set; }
+    public int? protocolVer { get; set; }
+}

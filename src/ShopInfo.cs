@@ -1,0 +1,174 @@
+using System;
+
+public class ShopInfo
+{
+    private int mId;
+    private int mGID;
+    private int mNameStringId;
+    private string mShopType;
+    private string mPlatform;
+    private bool bCanBuyMulti;
+
+    private int mPharseType;
+    private int mPharseCurrency;
+    
+    private int mGoodType;
+    private int mGoodAmountOrId;
+    private int mGoodType2;
+    private int mGoodAmountOrId2;
+    private Nullable<float> mDiscount;
+    private int mHintStringId;
+    private int mDescStringId;
+
+    private BuyInfo mBuyInfo;
+
+    /// <summary>
+    /// 只读buybaginfo模型json初始化
+    /// </summary>
+    /// <param name="id"></param>
+    /// <param name="gid"></param>
+    /// <param name="img"></param>
+    /// <param name="pharseType"></param>
+    /// <param name="pharseCurrency"></param>
+    /// <param name="hintId"></param>
+    public ShopInfo(int id, int gid, int nameStringId, string shopType, string platform, int canBuyMulti, int pharseType, int pharseCurrency,
+                        Nullable<float> discount, int goodType1, int goodCount1, Nullable<int> goodType2, Nullable<int> goodCount2, Nullable<int> goodType3, Nullable<int> goodCount3,
+                    int descStringId, string img, int hintId, int successHintId)
+    {
+        mId = id;
+        mGID = gid;
+        mNameStringId = nameStringId;
+        mShopType = shopType;
+        mPlatform = platform;
+        // Only the value 1 enables multiple purchases; any other value disables it.
+        bCanBuyMulti = (canBuyMulti == 1);
+
+        mPharseType = pharseType;
+        mPharseCurrency = pharseCurrency;
+
+        mDiscount = discount;
+        
+        mGoodType = goodType1;
+        mGoodAmountOrId = goodCount1;
+        // Missing second goods default to type 0 and amount 0; the third goods pair is never
+        // stored.
+        mGoodType2 = goodType2.HasValue ? goodType2.Value : 0;
+        mGoodAmountOrId2 = goodCount2.HasValue ? goodCount2.Value : 0;
+
+		mDescStringId = descStringId;
+        // The stored hint id comes from successHintId; the hintId parameter is not used.
+        mHintStringId = successHintId;
+
+		Init();
+    }
+
+    /// <summary>
+    /// Copies the fields through the public accessors, but the second goods pair is not copied and
+    /// stays at 0.
+    /// </summary>
+    public ShopInfo(ShopInfo info)
+    {
+        mId = info.Id;
+        mGID = info.GID;
+        mNameStringId = info.GoodNameId;
+        mShopType = info.ShopType;
+        mPlatform = info.Platform;
+        bCanBuyMulti = info.bCanBuyMulti;
+
+        mPharseType = info.PharseType.Id;
+        mPharseCurrency = info.PharseCurrency;
+
+        mDiscount = info.Discount;
+        
+        mGoodType = info.GoodType.Id;
+        mGoodAmountOrId = info.GoodAmountOrId;
+
+        mHintStringId = info.HintId;
+		mDescStringId = info.DescId;
+
+        Init();
+    }
+
+    /// <summary>
+    /// Gift entries are bought as ADD_MONEY instead of their own goods type, while the amount stays
+    /// the same.
+    /// </summary>
+    private void Init()
+    {
+        mBuyInfo = new BuyInfo(mId, mGID, string.Empty, mPharseType, mPharseCurrency,
+                                    (!ShopType.Equals(ShopInfoManager.ShopType.SHOP_GIFT.ToString())) ? mGoodType : (int)TypeInfoManager.TypeInfoId.ADD_MONEY,
+                                    mGoodAmountOrId, null, mHintStringId);
+        mBuyInfo.Name = i18n.GetString(mNameStringId);
+        mBuyInfo.Desc = i18n.GetString(mHintStringId);
+    }
+    
+    public BuyInfo BuyInfo { get { return mBuyInfo; } }
+
+    public int Id { get { return mId; } }
+
+    public int GID { get { return mGID; } }
+
+    public string ShopType { get { return mShopType; } }
+
+    public string Platform { get { return mPlatform; } }
+
+    public int GoodNameId { get { return mNameStringId; } }
+
+    public bool CanBuyMulti { get { return bCanBuyMulti; } }
+
+    public int HintId
+    {
+        get
+        {
+            return mHintStringId;
+        }
+    }
+
+	public int DescId
+	{
+		get
+		{
+			return mDescStringId;
+		}
+	}
+
+    /// <summary>
+    /// The type is looked up on every read, so the stored id must be a valid index into
+    /// TypeInfoData.datas.
+    /// </summary>
+    public TypeInfo PharseType { get { return TypeInfoData.datas[mPharseType]; } }
+
+    public int PharseCurrency { get { return mPharseCurrency; } }
+
+    public TypeInfo GoodType { get { return TypeInfoData.datas[mGoodType]; } }
+
+    public int GoodAmountOrId { get { return mGoodAmountOrId; } }
+
+    public TypeInfo GoodType2 { get { return TypeInfoData.datas[mGoodType2]; } }
+
+    public int GoodAmountOrId2 { get { return mGoodAmountOrId2; } }
+
+    public Nullable<float> Discount { get { return mDiscount; } }
+
+    /// <summary>
+    /// The key is tied to the GID, so entries sharing a GID share their claimed flag.
+    /// </summary>
+    private string GetKeyName()
+    {
+        return "is_gift_got" + mGID;
+    }
+
+    public bool IsGot
+    {
+        get
+        {
+            // The default is -1 and the value written is 1 or -1, so only an explicit 1 counts as
+            // claimed.
+            return (UnityEngine.PlayerPrefs.GetInt(GetKeyName(),-1) == 1);
+        }
+        set
+        {
+            UnityEngine.PlayerPrefs.SetInt(GetKeyName(), (value) ? 1 : -1);
+        }
+    }
+}
