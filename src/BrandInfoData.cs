@@ -1,5 +1,4 @@
 using UnityEngine;
-using VelsaNia.MoeGame.Data;
 
 /// <summary>
 /// Static brand table. Index into datas equals the brand id, so datas[BRAND_AUDI] is the Audi

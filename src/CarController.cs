@@ -1,7 +1,4 @@
 using UnityEngine;
-using Pathfinding.Sharpzip.Utils;
-using VelsaNia.MoeGame.Data;
-using adunion;
 
 /// <summary>
 /// Garage screen controller: wires CarView buttons to car selection, purchase, upgrade, paint and

@@ -1,6 +1,4 @@
 using UnityEngine;
-using VelsaNia.MoeGame.Configs;
-using VelsaNia.MoeGame.Data;
 
 /// <summary>
 /// One car's static data plus its saved state (lock, two upgrade levels, selected paint), loaded
@@ -8,6 +6,16 @@ using VelsaNia.MoeGame.Data;
 /// </summary>
 public class CarInfo 
 {
+	/// <summary>
+	/// Car classes, as ClassInfo ids (ClassInfoData index): S is the fastest.
+	/// </summary>
+	public enum ClassEnum
+	{
+		S = 0,
+		A = 1,
+		B = 2,
+		C = 3
+	}
 
 	const string CAR_LOCKED = "Car_Locked";  
 	const string CAR_CURRENT_MAXSPEED_LEVEL = "Car_Current_MaxSpeed_Level";

@@ -1,5 +1,4 @@
 using UnityEngine;
-using VelsaNia.MoeGame.Data;
 
 /// <summary>
 /// Static car table; array index equals car id. Brand order and car order differ, and the name

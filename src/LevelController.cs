@@ -1,8 +1,5 @@
 using UnityEngine;
-using org.critterai.math;
 using Debug=UnityEngine.Debug;
-using ModifierTools;
-using Modifier;
 
 /// <summary>
 /// Level-selection screen controller: turns horizontal swipes into chapter page changes and handles

@@ -338,8 +338,8 @@ public class MainController : AbstractController
         Adunion4Unity.Instance.HiddenVideoIcon();
         UMengConstant.CheckFirstGarageView();
         // Tells the car scene it was opened from the main menu.
-        CarController.entry = (int)CarController.CAR_ENTRY.ENTRY_MAINVIEW;
-        CarView.entry       = (int)CarView.CAR_ENTRY.ENTRY_MAINVIEW;
+        CarController.entry = (int)CarController.EntryEnum.main;
+        CarView.entry       = (int)CarView.EntryEnum.garage;
         UMengConstant.CheckFirstClickCar();
         SceneConstant.isAwardRank = false;
         SceneConstant.ShowCommonScene((int)FightModeEnum.CAR_LIB);

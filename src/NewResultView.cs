@@ -4,7 +4,6 @@ using System.IO;
 
 using UnityEngine;
 
-using fastJSON;
 
 
 public class NewResultView : AbstractView {

@@ -127,12 +127,12 @@ public class PlatformAndroid : PlatformInterface
     {
         // Both IDs are fixed to XIAOMI and Pay_SetActivePlugin always fails, so the active plugin
         // cannot change.
-        return (int)Payment.PayPlugin.XIAOMI;
+        return (int)Payment.PayPluginId.XIAOMI;
     }
 
     public int Pay_GetActivePluginID()
     {
-        return (int)Payment.PayPlugin.XIAOMI;
+        return (int)Payment.PayPluginId.XIAOMI;
     }
 
     public bool Pay_SetActivePlugin(int id)

@@ -119,13 +119,13 @@ public class PlatformEditor : PlatformInterface
     // Pay {
     public int Pay_GetPluginID()
     {
-        return (int)Payment.PayPlugin.NONE;
+        return (int)Payment.PayPluginId.NONE;
     }
 
     public int Pay_GetActivePluginID()
     {
         // NONE means no pay plugin is active in the editor.
-        return (int)Payment.PayPlugin.NONE;
+        return (int)Payment.PayPluginId.NONE;
     }
 
     public bool Pay_SetActivePlugin(int id)

@@ -25,39 +25,39 @@ public class ShopInfo
     /// <summary>
     /// 只读buybaginfo模型json初始化
     /// </summary>
-    /// <param name="id"></param>
-    /// <param name="gid"></param>
-    /// <param name="img"></param>
-    /// <param name="pharseType"></param>
-    /// <param name="pharseCurrency"></param>
-    /// <param name="hintId"></param>
-    public ShopInfo(int id, int gid, int nameStringId, string shopType, string platform, int canBuyMulti, int pharseType, int pharseCurrency,
-                        Nullable<float> discount, int goodType1, int goodCount1, Nullable<int> goodType2, Nullable<int> goodCount2, Nullable<int> goodType3, Nullable<int> goodCount3,
-                    int descStringId, string img, int hintId, int successHintId)
+    /// <param name="g_dataId">id</param>
+    /// <param name="g_id">gid</param>
+    /// <param name="g_h">img</param>
+    /// <param name="g_needType">pharseType</param>
+    /// <param name="g_needCount">pharseCurrency</param>
+    /// <param name="g_i">hintId</param>
+    public ShopInfo(int g_dataId, int g_id, int g_name, string g_iconKey, string g_itemKey, int g_count, int g_needType, int g_needCount,
+                        Nullable<float> g_discount, int g_tickType, int g_tickNum, Nullable<int> g_coin, Nullable<int> g_coupons, Nullable<int> g_e, Nullable<int> g_f,
+                    int g_g, string g_h, int g_i, int g_j)
     {
-        mId = id;
-        mGID = gid;
-        mNameStringId = nameStringId;
-        mShopType = shopType;
-        mPlatform = platform;
+        mId = g_dataId;
+        mGID = g_id;
+        mNameStringId = g_name;
+        mShopType = g_iconKey;
+        mPlatform = g_itemKey;
         // Only the value 1 enables multiple purchases; any other value disables it.
-        bCanBuyMulti = (canBuyMulti == 1);
+        bCanBuyMulti = (g_count == 1);
 
-        mPharseType = pharseType;
-        mPharseCurrency = pharseCurrency;
+        mPharseType = g_needType;
+        mPharseCurrency = g_needCount;
 
-        mDiscount = discount;
+        mDiscount = g_discount;
         
-        mGoodType = goodType1;
-        mGoodAmountOrId = goodCount1;
+        mGoodType = g_tickType;
+        mGoodAmountOrId = g_tickNum;
         // Missing second goods default to type 0 and amount 0; the third goods pair is never
         // stored.
-        mGoodType2 = goodType2.HasValue ? goodType2.Value : 0;
-        mGoodAmountOrId2 = goodCount2.HasValue ? goodCount2.Value : 0;
+        mGoodType2 = g_coin.HasValue ? g_coin.Value : 0;
+        mGoodAmountOrId2 = g_coupons.HasValue ? g_coupons.Value : 0;
 
-		mDescStringId = descStringId;
-        // The stored hint id comes from successHintId; the hintId parameter is not used.
-        mHintStringId = successHintId;
+		mDescStringId = g_g;
+        // The stored hint id comes from g_j (successHintId); g_i (hintId) is not used.
+        mHintStringId = g_j;
 
 		Init();
     }

@@ -1,0 +1,262 @@
+// Stand-in for the NGUI user-interface library. Widgets hold their text, sprite name, colour and
+// alpha; UIEventListener's delegates are what a tap calls; tweens move their value over their
+// duration on the player loop. Nothing is drawn.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIWidget : MonoBehaviour
+{
+	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+
+	Color mColor = Color.white;
+
+	public Pivot pivot = Pivot.Center;
+
+	public Color color { get { return mColor; } set { mColor = value; } }
+
+	public float alpha { get { return mColor.a; } set { mColor.a = value; } }
+
+	public int width { get; set; } = 100;
+
+	public int height { get; set; } = 100;
+
+	public int depth { get; set; }
+
+	public GameObject cachedGameObject { get { return gameObject; } }
+
+	public Transform cachedTransform { get { return transform; } }
+
+	public void MarkAsChanged() { }
+}
+
+public class UILabel : UIWidget
+{
+	public string text { get; set; } = string.Empty;
+
+	public int fontSize { get; set; } = 20;
+}
+
+public class UISprite : UIWidget
+{
+	public UIAtlas atlas { get; set; }
+
+	public string spriteName { get; set; } = string.Empty;
+
+	public float fillAmount { get; set; } = 1;
+}
+
+public class UITexture : UIWidget
+{
+	public Texture mainTexture { get; set; }
+}
+
+public class UIPanel : MonoBehaviour
+{
+	public int depth { get; set; }
+
+	public float alpha { get; set; } = 1;
+
+	public Vector4 clipRange { get; set; }
+}
+
+public class UIAnchor : MonoBehaviour
+{
+	public Vector2 pixelOffset;
+}
+
+public class UIAtlas : MonoBehaviour
+{
+	public Material spriteMaterial { get; set; }
+
+	public Texture texture { get { return null; } }
+}
+
+public class UIButton : MonoBehaviour
+{
+	public bool isEnabled { get { return enabled; } set { enabled = value; } }
+}
+
+public class UICenterOnChild : MonoBehaviour
+{
+	public Transform closestObj;
+
+	/// <summary>Moves the grid so the chosen child sits in the middle.</summary>
+	public void Recenter()
+	{
+		if (closestObj != null) transform.localPosition = -closestObj.localPosition;
+	}
+}
+
+public class UIDraggablePanel : MonoBehaviour
+{
+}
+
+public class UISlider : MonoBehaviour
+{
+	public Vector2 fullSize = new Vector2(100, 20);
+
+	public float value { get; set; }
+}
+
+public class UIScrollBar : UISlider
+{
+	public UIWidget background;
+
+	public float barSize { get; set; } = 1;
+}
+
+public class UIEventListener : MonoBehaviour
+{
+	public delegate void VoidDelegate(GameObject go);
+	public delegate void BoolDelegate(GameObject go, bool state);
+	public delegate void FloatDelegate(GameObject go, float delta);
+
+	public VoidDelegate onClick;
+	public BoolDelegate onPress;
+
+	void OnClick() { if (onClick != null) onClick(gameObject); }
+
+	void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
+
+	public static UIEventListener Get(GameObject go)
+	{
+		UIEventListener listener = go.GetComponent<UIEventListener>();
+		if (listener == null) listener = go.AddComponent<UIEventListener>();
+		return listener;
+	}
+}
+
+/// <summary>Moves a value from 'from' to 'to' over its duration while enabled, then stops.</summary>
+public abstract class UITweener : MonoBehaviour
+{
+	public enum Method { Linear = 0, EaseIn = 1, EaseOut = 2, EaseInOut = 3, BounceIn = 4, BounceOut = 5 }
+	public enum Style { Once, Loop, PingPong }
+
+	public Method method = Method.Linear;
+	public Style style = Style.Once;
+	public float duration = 1;
+	public float delay;
+	public List<Action> onFinished = new List<Action>();
+
+	float mFactor;
+	float mDelayLeft;
+	float mDirection = 1;
+
+	public float tweenFactor { get { return mFactor; } }
+
+	void OnEnable() { mDelayLeft = delay; }
+
+	void Update()
+	{
+		if (mDelayLeft > 0) { mDelayLeft -= Time.deltaTime; return; }
+		mFactor += mDirection * (duration > 0 ? Time.deltaTime / duration : 1);
+		bool done = mFactor >= 1 || mFactor <= 0;
+		if (done && style != Style.Once)
+		{
+			if (style == Style.Loop) mFactor = mDirection > 0 ? 0 : 1;
+			else mDirection = -mDirection;
+			done = false;
+		}
+		mFactor = Mathf.Clamp01(mFactor);
+		OnUpdate(mFactor);
+		if (done)
+		{
+			enabled = false;
+			foreach (Action a in onFinished.ToArray()) a();
+		}
+	}
+
+	public void Reset()
+	{
+		mFactor = mDirection > 0 ? 0 : 1;
+		OnUpdate(mFactor);
+	}
+
+	public void Play(bool forward)
+	{
+		mDirection = forward ? 1 : -1;
+		if (!enabled) enabled = true;
+		else mDelayLeft = delay;
+	}
+
+	public void PlayForward() { Play(true); }
+
+	public void PlayReverse() { Play(false); }
+
+	protected abstract void OnUpdate(float factor);
+}
+
+public class TweenAlpha : UITweener
+{
+	public float from = 1;
+	public float to = 1;
+
+	protected override void OnUpdate(float factor)
+	{
+		UIWidget w = GetComponent<UIWidget>();
+		if (w != null) w.alpha = from + (to - from) * factor;
+		UIPanel p = GetComponent<UIPanel>();
+		if (p != null) p.alpha = from + (to - from) * factor;
+	}
+}
+
+public class TweenColor : UITweener
+{
+	public Color from = Color.white;
+	public Color to = Color.white;
+
+	protected override void OnUpdate(float factor)
+	{
+		UIWidget w = GetComponent<UIWidget>();
+		if (w != null) w.color = Color.Lerp(from, to, factor);
+	}
+}
+
+public class TweenPosition : UITweener
+{
+	public Vector3 from;
+	public Vector3 to;
+
+	protected override void OnUpdate(float factor) { transform.localPosition = Vector3.Lerp(from, to, factor); }
+}
+
+public class TweenScale : UITweener
+{
+	public Vector3 from = Vector3.one;
+	public Vector3 to = Vector3.one;
+
+	protected override void OnUpdate(float factor) { transform.localScale = Vector3.Lerp(from, to, factor); }
+}
+
+public class TweenVolume : UITweener
+{
+	public float from;
+	public float to = 1;
+
+	protected override void OnUpdate(float factor)
+	{
+		AudioSource source = GetComponent<AudioSource>();
+		if (source != null) source.volume = from + (to - from) * factor;
+	}
+}
+
+public static class NGUITools
+{
+	public static float soundVolume { get; set; } = 1;
+
+	public static AudioSource PlaySound(AudioClip clip) { return PlaySound(clip, 1); }
+
+	/// <summary>Nothing is heard.</summary>
+	public static AudioSource PlaySound(AudioClip clip, float volume) { return null; }
+
+	public static T FindInParents<T>(GameObject go) where T : Component
+	{
+		for (Transform t = go == null ? null : go.transform; t != null; t = t.parent)
+		{
+			T c = t.GetComponent<T>();
+			if (c != null) return c;
+		}
+		return null;
+	}
+}

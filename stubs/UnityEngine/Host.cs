@@ -1,0 +1,142 @@
+// Stand-in for the Unity engine (UnityEngine): the host's side of the player, used by the start
+// program and the tests. It loads the first scene, turns taps, keys, tilt and touches into input,
+// runs frames of virtual time and reads the screen back as text.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+
+namespace UnityEngine
+{
+	public static class Host
+	{
+		/// <summary>Resets the player, opens the PlayerPrefs file and loads the first scene of prefabs.txt.</summary>
+		public static void Start(string prefsPath)
+		{
+			Engine.Reset();
+			PlayerPrefs.Open(prefsPath);
+			Input.acceleration = new Vector3(0, 0, -1);
+			Engine.LoadLevelNow(Prefabs.FirstScene());
+		}
+
+		public static void ClearPrefs() { PlayerPrefs.Clear(); }
+
+		public static bool Quit { get { return Engine.quit; } }
+
+		/// <summary>Exceptions thrown by the game's messages and coroutines, in order.</summary>
+		public static List<Exception> Errors { get { return Engine.errors; } }
+
+		public static void Step(float seconds)
+		{
+			int frames = Math.Max(1, (int)Math.Round(seconds / Engine.FrameTime));
+			for (int i = 0; i < frames && !Engine.quit; i++) Engine.Frame();
+		}
+
+		/// <summary>Taps the active object of that name (or path ending): press, release and click.</summary>
+		public static bool Click(string name)
+		{
+			GameObject go = Tappable().LastOrDefault(g => Matches(g, name));
+			if (go == null) return false;
+			Engine.inFrame = true;
+			Engine.Send(go, "OnPress", true);
+			Engine.Send(go, "OnPress", false);
+			Engine.Send(go, "OnClick", Engine.NoArg);
+			Engine.inFrame = false;
+			Engine.Frame();
+			return true;
+		}
+
+		/// <summary>Releases a key during one frame.</summary>
+		public static void Key(KeyCode key)
+		{
+			Input.keyUp = key;
+			Engine.Frame();
+		}
+
+		public static void Tilt(float x) { Input.acceleration = new Vector3(x, 0, -1); }
+
+		/// <summary>One finger down at (x1, y1), moving to (x2, y2) over the seconds given, then up.</summary>
+		public static void Touch(float x1, float y1, float x2, float y2, float seconds)
+		{
+			int frames = Math.Max(2, (int)Math.Round(seconds / Engine.FrameTime));
+			Vector2 last = new Vector2(x1, y1);
+			for (int i = 0; i < frames; i++)
+			{
+				float t = (float)i / (frames - 1);
+				Vector2 p = new Vector2(x1 + (x2 - x1) * t, y1 + (y2 - y1) * t);
+				TouchPhase phase = i == 0 ? TouchPhase.Began : i == frames - 1 ? TouchPhase.Ended : p == last ? TouchPhase.Stationary : TouchPhase.Moved;
+				Input.queued.Enqueue(new[] { new UnityEngine.Touch { position = p, deltaPosition = p - last, phase = phase, fingerId = 0 } });
+				last = p;
+			}
+			Step(frames * Engine.FrameTime);
+		}
+
+		public static GameObject Find(string name)
+		{
+			return Engine.AllObjects().LastOrDefault(g => g.activeInHierarchy && Matches(g, name));
+		}
+
+		/// <summary>The active labels' texts, sprite names as &lt;name&gt; and tappable objects as [name].</summary>
+		public static string Screen()
+		{
+			StringBuilder sb = new StringBuilder();
+			foreach (GameObject go in Engine.AllObjects())
+			{
+				if (!go.activeInHierarchy) continue;
+				if (IsTappable(go)) sb.Append('[').Append(go.name).Append("]\n");
+				foreach (Component c in go.components)
+				{
+					Behaviour b = c as Behaviour;
+					if (b == null || !b.enabled || Member(c, "alpha") is float && (float)Member(c, "alpha") <= 0.01f) continue;
+					string type = c.GetType().Name;
+					string text = type == "UILabel" ? Member(c, "text") as string : null;
+					string sprite = type == "UISprite" ? Member(c, "spriteName") as string : null;
+					if (!string.IsNullOrEmpty(text)) sb.Append(text.Replace("\n", " / ")).Append('\n');
+					if (!string.IsNullOrEmpty(sprite)) sb.Append('<').Append(sprite).Append(">\n");
+				}
+			}
+			return sb.ToString();
+		}
+
+		static object Member(Component c, string name)
+		{
+			PropertyInfo p = c.GetType().GetProperty(name);
+			if (p != null) return p.GetValue(c);
+			FieldInfo f = c.GetType().GetField(name);
+			return f != null ? f.GetValue(c) : null;
+		}
+
+		static bool Matches(GameObject go, string name)
+		{
+			if (go.name == name) return true;
+			string[] parts = name.Split('/');
+			Transform t = go.transform;
+			for (int i = parts.Length - 1; i >= 0; i--, t = t.parent)
+				if (t == null || t.name != parts[i]) return false;
+			return true;
+		}
+
+		static IEnumerable<GameObject> Tappable()
+		{
+			return Engine.AllObjects().Where(g => g.activeInHierarchy && IsTappable(g));
+		}
+
+		static bool IsTappable(GameObject go)
+		{
+			Collider collider = go.GetComponent<Collider>();
+			if (collider != null && !collider.enabled) return false;
+			foreach (Component c in go.components)
+			{
+				Behaviour b = c as Behaviour;
+				if (b == null || !b.enabled) continue;
+				if (c.GetType().Name == "UIEventListener")
+				{
+					if (Member(c, "onClick") != null) return true;
+				}
+				else if (c.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null) return true;
+			}
+			return false;
+		}
+	}
+}
