@@ -55,6 +55,10 @@ static class Program
 				if (!Host.Click(string.Join(" ", w.Skip(1)))) Console.WriteLine("! nothing to tap named " + string.Join(" ", w.Skip(1)));
 				Host.Step(0.2f);
 				break;
+			case "type":
+				if (w.Length < 2 || !Host.Type(w[1], string.Join(" ", w.Skip(2)))) Console.WriteLine("! no text field named " + (w.Length > 1 ? w[1] : ""));
+				Host.Step(0.2f);
+				break;
 			case "back":
 				Host.Key(KeyCode.Escape);
 				Host.Step(0.2f);
@@ -76,7 +80,7 @@ static class Program
 			case "quit":
 				return false;
 			default:
-				Console.WriteLine("! commands: screen, click NAME, back, wait SECONDS, tilt X, touch X Y [X2 Y2] [SECONDS], quit");
+				Console.WriteLine("! commands: screen, click NAME, type FIELD TEXT, back, wait SECONDS, tilt X, touch X Y [X2 Y2] [SECONDS], quit");
 				return true;
 		}
 		Show(false);

@@ -160,6 +160,7 @@ public class ChapterInfo
 		// Unlocking resets progress to 0 both in memory and in storage.
 		this.mUnlockLevel = 0;
 		PlayerPrefs.SetInt("UnlockChapterLevel" + this.mId, 0);
+		GameSettings.ChapterNew = this.mId.ToString();
 		Debug.Log(this.mId + "+++++++");
 		Debug.Log(msg + "++++++");
 		if (this.delUpdateUI != null)

@@ -22,10 +22,11 @@ public class TipInfo
 public class TipInfoData 
 {
     /// <summary>
-    /// The list is empty, so no tips are defined here.
+    /// The loading screen's tips, as string ids.
     /// </summary>
     public readonly static TipInfo[] datas = new TipInfo[]
 	    {
-	        
+	        new TipInfo(600), new TipInfo(601), new TipInfo(602), new TipInfo(603), new TipInfo(604),
+	        new TipInfo(605), new TipInfo(606), new TipInfo(607), new TipInfo(608), new TipInfo(609)
 	    };
 }

@@ -3,11 +3,13 @@ using UnityEngine;
 public class TipInfoModel
 {
 	
+	private static System.Random random = new System.Random();
+
 	/// <summary>
-	/// This always returns an empty string, so the loading tip label shows no text.
+	/// One of the tips of TipInfoData, chosen at random.
 	/// </summary>
 	public static string GetRandomTip()
 	{
-		return string.Empty;
+		return i18n.GetString(TipInfoData.datas[random.Next(TipInfoData.datas.Length)].TipId);
 	}
 }

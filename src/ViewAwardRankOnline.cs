@@ -63,11 +63,24 @@ public class ViewAwardRankOnline : AbstractView
 	
 	public static void Show(AwardRankController controller, GameObject parentPanel = null,int index = 0 , UIEventListener.BoolDelegate b = null)
 	{
+		awardrankController = controller;
+		delBack = b;
+		Create(parentPanel);
 	}
 	
 	private static GameObject Create(GameObject parentPanel)
 	{
-		return null;
+		GameObject obj = (GameObject)Instantiate(
+			Resources.Load("Prefab/View/ViewAwardRankOnline"));
+		
+		if (parentPanel == null)
+			parentPanel = GameObject.FindGameObjectWithTag("PanelRoot");
+		
+		obj.transform.parent = parentPanel.transform.parent;
+		obj.transform.localPosition = parentPanel.transform.localPosition;
+		obj.transform.localScale = parentPanel.transform.localScale;
+		obj.transform.localEulerAngles = parentPanel.transform.localEulerAngles;
+		return obj;
 	}
 	
 	public void GetAward()

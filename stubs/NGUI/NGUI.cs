@@ -51,6 +51,24 @@ public class UITexture : UIWidget
 	public Texture mainTexture { get; set; }
 }
 
+/// <summary>A text field; the host types into it.</summary>
+public class UIInput : MonoBehaviour
+{
+	public UILabel label;
+
+	string mValue = string.Empty;
+
+	public string value
+	{
+		get { return mValue; }
+		set
+		{
+			mValue = value ?? string.Empty;
+			if (label != null) label.text = mValue;
+		}
+	}
+}
+
 public class UIPanel : MonoBehaviour
 {
 	public int depth { get; set; }
@@ -124,6 +142,28 @@ public class UIEventListener : MonoBehaviour
 		UIEventListener listener = go.GetComponent<UIEventListener>();
 		if (listener == null) listener = go.AddComponent<UIEventListener>();
 		return listener;
+	}
+}
+
+/// <summary>A tap sends functionName to the nearest object, this one or above it, that takes it.</summary>
+public class UIButtonMessage : MonoBehaviour
+{
+	public string functionName;
+
+	void OnClick()
+	{
+		for (Transform t = transform; t != null; t = t.parent)
+		{
+			foreach (MonoBehaviour mb in t.GetComponents<MonoBehaviour>())
+			{
+				System.Reflection.MethodInfo m = mb.GetType().GetMethod(functionName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+				if (m != null && mb != this)
+				{
+					t.gameObject.SendMessage(functionName, gameObject);
+					return;
+				}
+			}
+		}
 	}
 }
 

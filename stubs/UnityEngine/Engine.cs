@@ -15,6 +15,7 @@ namespace UnityEngine
 		public static readonly List<Invocation> invokes = new List<Invocation>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<Object> toDestroy = new List<Object>();
+		public static readonly List<KeyValuePair<Object, float>> delayed = new List<KeyValuePair<Object, float>>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 		public static string pendingLevel;
 		public static AsyncOperation pendingAsync;
@@ -272,6 +273,8 @@ namespace UnityEngine
 				if (mb.started && Runs(mb)) Call(mb, "LateUpdate");
 			RunCoroutines(true);
 			inFrame = false;
+			foreach (KeyValuePair<Object, float> d in delayed.ToArray())
+				if (d.Value <= Time.time) { delayed.Remove(d); toDestroy.Add(d.Key); }
 			foreach (Object o in toDestroy.ToArray()) Destroy(o, true);
 			toDestroy.Clear();
 			if (pendingLevel != null)
@@ -321,6 +324,7 @@ namespace UnityEngine
 			invokes.Clear();
 			coroutines.Clear();
 			toDestroy.Clear();
+			delayed.Clear();
 			errors.Clear();
 			pendingLevel = null;
 			pendingAsync = null;

@@ -36,13 +36,26 @@ namespace UnityEngine
 		/// <summary>Taps the active object of that name (or path ending): press, release and click.</summary>
 		public static bool Click(string name)
 		{
-			GameObject go = Tappable().LastOrDefault(g => Matches(g, name));
+			// Of several, the newest: what opened last is on top.
+			GameObject go = Tappable().Where(g => Matches(g, name)).OrderBy(g => g.instanceId).LastOrDefault();
 			if (go == null) return false;
 			Engine.inFrame = true;
 			Engine.Send(go, "OnPress", true);
 			Engine.Send(go, "OnPress", false);
 			Engine.Send(go, "OnClick", Engine.NoArg);
 			Engine.inFrame = false;
+			Engine.Frame();
+			return true;
+		}
+
+		/// <summary>Types text into the active text field of that name (its "value"), then submits it.</summary>
+		public static bool Type(string name, string text)
+		{
+			GameObject go = Find(name);
+			Component field = go == null ? null : go.components.FirstOrDefault(c => c.GetType().GetProperty("value") is PropertyInfo p && p.PropertyType == typeof(string) && p.CanWrite);
+			if (field == null) return false;
+			field.GetType().GetProperty("value").SetValue(field, text);
+			Engine.Send(go, "OnSubmit", text);
 			Engine.Frame();
 			return true;
 		}
@@ -74,7 +87,7 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			return Engine.AllObjects().LastOrDefault(g => g.activeInHierarchy && Matches(g, name));
+			return Engine.AllObjects().Where(g => g.activeInHierarchy && Matches(g, name)).OrderBy(g => g.instanceId).LastOrDefault();
 		}
 
 		/// <summary>The active labels' texts, sprite names as &lt;name&gt; and tappable objects as [name].</summary>
@@ -83,7 +96,7 @@ namespace UnityEngine
 			StringBuilder sb = new StringBuilder();
 			foreach (GameObject go in Engine.AllObjects())
 			{
-				if (!go.activeInHierarchy) continue;
+				if (!Visible(go)) continue;
 				if (IsTappable(go)) sb.Append('[').Append(go.name).Append("]\n");
 				foreach (Component c in go.components)
 				{
@@ -119,7 +132,24 @@ namespace UnityEngine
 
 		static IEnumerable<GameObject> Tappable()
 		{
-			return Engine.AllObjects().Where(g => g.activeInHierarchy && IsTappable(g));
+			return Engine.AllObjects().Where(g => Visible(g) && IsTappable(g));
+		}
+
+		/// <summary>
+		/// Active and on the screen: an object moved (by its positions and anchor offsets) 1000 units
+		/// or more away is off it, with everything under it.
+		/// </summary>
+		static bool Visible(GameObject go)
+		{
+			if (!go.activeInHierarchy) return false;
+			Vector2 offset = Vector2.zero;
+			for (Transform t = go.transform; t != null; t = t.parent)
+			{
+				offset += (Vector2)t.localPosition;
+				Component anchor = t.gameObject.components.FirstOrDefault(c => c.GetType().Name == "UIAnchor");
+				if (anchor != null && Member(anchor, "pixelOffset") is Vector2) offset += (Vector2)Member(anchor, "pixelOffset");
+			}
+			return Mathf.Abs(offset.x) < 1000 && Mathf.Abs(offset.y) < 1000;
 		}
 
 		static bool IsTappable(GameObject go)
@@ -134,7 +164,7 @@ namespace UnityEngine
 				{
 					if (Member(c, "onClick") != null) return true;
 				}
-				else if (c.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null) return true;
+				else if (c.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null) != null) return true;
 			}
 			return false;
 		}

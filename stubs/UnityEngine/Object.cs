@@ -54,9 +54,20 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj) { Engine.Destroy(obj, false); }
 
-		public static void Destroy(Object obj, float t) { Engine.Destroy(obj, false); }
+		public static void Destroy(Object obj, float t) { Engine.delayed.Add(new KeyValuePair<Object, float>(obj, Time.time + t)); }
 
 		public static void DestroyImmediate(Object obj) { Engine.Destroy(obj, true); }
+
+		public static Object FindObjectOfType(Type type)
+		{
+			foreach (GameObject go in Engine.AllObjects())
+			{
+				if (!go.activeInHierarchy) continue;
+				foreach (Component c in go.components)
+					if (type.IsInstanceOfType(c)) return c;
+			}
+			return null;
+		}
 
 		public static void DontDestroyOnLoad(Object target)
 		{

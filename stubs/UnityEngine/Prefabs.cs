@@ -67,17 +67,15 @@ namespace UnityEngine
 		static Node Parse(string line)
 		{
 			Node node = new Node();
-			string head = line, tail = string.Empty;
-			int colon = line.IndexOf(" : ");
-			if (colon >= 0) { head = line.Substring(0, colon); tail = line.Substring(colon + 3); }
-			else if (line.EndsWith(" :")) head = line.Substring(0, line.Length - 2);
-			string[] parts = head.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-			node.name = parts[0];
-			if (parts.Length > 1 && parts[1].StartsWith("#")) node.tag = parts[1].Substring(1);
-			foreach (string tok in tail.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+			string[] tokens = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			node.name = tokens[0];
+			for (int i = 1; i < tokens.Length; i++)
 			{
+				string tok = tokens[i];
 				int eq = tok.IndexOf('=');
-				if (eq > 0) node.values.Add(new KeyValuePair<string, string>(tok.Substring(0, eq), tok.Substring(eq + 1).Replace('_', ' ')));
+				if (tok == ":") continue;
+				if (tok.StartsWith("#")) node.tag = tok.Substring(1);
+				else if (eq > 0) node.values.Add(new KeyValuePair<string, string>(tok.Substring(0, eq), tok.Substring(eq + 1)));
 				else node.types.Add(tok);
 			}
 			return node;
@@ -158,7 +156,7 @@ namespace UnityEngine
 			foreach (Component c in go.components)
 			{
 				FieldInfo f = c.GetType().GetField(key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (f != null && value == "null") { nulls.GetOrCreateValue(c).Add(key); return; }
+				if (f != null && (value == "null" || IsObjectType(f.FieldType) && !f.FieldType.IsArray)) { refs.GetOrCreateValue(c)[key] = value == "null" ? null : value; return; }
 				if (f != null) { f.SetValue(c, Convert(value, f.FieldType)); return; }
 				PropertyInfo p = c.GetType().GetProperty(key, BindingFlags.Instance | BindingFlags.Public);
 				if (p != null && p.CanWrite) { p.SetValue(c, Convert(value, p.PropertyType)); return; }
@@ -193,7 +191,7 @@ namespace UnityEngine
 		static void Bind(GameObject go)
 		{
 			foreach (Component c in go.components.ToArray())
-				BindFields(c, new HashSet<Type> { c.GetType() }, true);
+				BindFields(c, new HashSet<Type> { c.GetType() });
 			foreach (Transform child in go.transform.children.ToArray())
 				Bind(child.gameObject);
 		}
@@ -210,13 +208,20 @@ namespace UnityEngine
 
 		static bool IsObjectType(Type t) { return typeof(Object).IsAssignableFrom(t); }
 
-		static void BindFields(Component c, HashSet<Type> path, bool fromBlock)
+		static void BindFields(Component c, HashSet<Type> path)
 		{
 			foreach (FieldInfo f in SerializedFields(c.GetType()))
 			{
 				if (f.GetValue(c) != null) continue;
-				if (fromBlock && Marked(c, f)) continue;
 				Type ft = f.FieldType;
+				string named;
+				if (Named(c, f, out named))
+				{
+					GameObject root = c.gameObject.transform.root.gameObject;
+					GameObject target = named == null ? null : root.name == named ? root : FindChild(root, named);
+					if (target != null) f.SetValue(c, Resolve(target, ft, path));
+					continue;
+				}
 				if (ft.IsArray && IsObjectType(ft.GetElementType()))
 				{
 					Type et = ft.GetElementType();
@@ -241,12 +246,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>Fields that prefabs.txt keeps null (field=null): no placeholder is bound to them.</summary>
-		static readonly ConditionalWeakTable<Component, HashSet<string>> nulls = new ConditionalWeakTable<Component, HashSet<string>>();
+		static readonly ConditionalWeakTable<Component, Dictionary<string, string>> refs = new ConditionalWeakTable<Component, Dictionary<string, string>>();
 
-		static bool Marked(Component c, FieldInfo f)
+		/// <summary>The object prefabs.txt names for a field (field=name), null for field=null.</summary>
+		static bool Named(Component c, FieldInfo f, out string name)
 		{
-			HashSet<string> set;
-			return nulls.TryGetValue(c, out set) && set.Contains(f.Name);
+			Dictionary<string, string> map;
+			name = null;
+			return refs.TryGetValue(c, out map) && map.TryGetValue(f.Name, out name);
 		}
 
 		static GameObject FindChild(GameObject go, string name)
@@ -269,7 +276,7 @@ namespace UnityEngine
 			if (c == null && !type.IsAbstract)
 			{
 				c = Engine.AddComponentRaw(child, type);
-				BindFields(c, new HashSet<Type>(path) { type }, false);
+				BindFields(c, new HashSet<Type>(path) { type });
 			}
 			return c;
 		}
@@ -283,7 +290,7 @@ namespace UnityEngine
 			if (type == typeof(GameObject)) return go;
 			if (type == typeof(Transform)) return go.transform;
 			Component c = Engine.AddComponentRaw(go, type);
-			BindFields(c, new HashSet<Type>(path) { type }, false);
+			BindFields(c, new HashSet<Type>(path) { type });
 			return c;
 		}
 

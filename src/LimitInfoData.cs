@@ -1,0 +1,18 @@
+/// <summary>
+/// Car limits, indexed by LimitType.LimitEnum.
+/// </summary>
+public class LimitInfoData
+{
+	public const int _ID_MAX = 7;
+
+	public static readonly LimitInfo[] datas = new LimitInfo[]
+	{
+		new LimitInfo(0, 33001, 381),
+		new LimitInfo(1, 33002, 381),
+		new LimitInfo(2, 33003, 381),
+		new LimitInfo(3, 33004, 381),
+		new LimitInfo(4, 33005, 381),
+		new LimitInfo(5, 33006, 381),
+		new LimitInfo(6, 33007, 381)
+	};
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A race screen.
+/// </summary>
+public interface RaceUI
+{
+}

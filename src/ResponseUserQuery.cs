@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// A page of players.
+/// </summary>
+public class ResponseUserQuery : ResponseQueryBase
+{
+    public List<EntityUserInfo> userList { get; set; }
+}

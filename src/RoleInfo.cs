@@ -1,0 +1,18 @@
+/// <summary>
+/// An opponent driver: the name (string 560 + id) and the avatar shown for it.
+/// </summary>
+public class RoleInfo
+{
+	public const int ROLE_COUNT = 12;
+
+	private int mId;
+
+	public RoleInfo(int id)
+	{
+		mId = id;
+	}
+
+	public string Name { get { return i18n.GetString(560 + mId); } }
+
+	public int Head { get { return mId % 8; } }
+}

@@ -1,0 +1,25 @@
+/// <summary>
+/// A wealth level: the coins it starts from, its name and the multiple of daily rewards it gives.
+/// </summary>
+public class WealthLevel
+{
+	private int mId;
+	private int mWealth;
+	private int mNameStringId;
+	public float multiples;
+
+	public WealthLevel(int id, int wealth, int nameStringId, float multiples)
+	{
+		mId = id;
+		mWealth = wealth;
+		mNameStringId = nameStringId;
+		this.multiples = multiples;
+	}
+
+	public int Wealth { get { return mWealth; } }
+
+	public string GetWealthName()
+	{
+		return i18n.GetString(mNameStringId);
+	}
+}
