@@ -290,6 +290,7 @@ public class MainController : AbstractController
     // 展示关于界面
     private void ShowAbout(GameObject button)
     {
+        ComponentConstant.CreateDialog(null, this, i18n.GetString(238), PlatformUtil.GetVersionName(), null, null);
     }
     // 展示客户服务界面
     private void ShowService(GameObject button)

@@ -14,6 +14,7 @@ namespace UnityEngine
 		/// <summary>Resets the player, opens the PlayerPrefs file and loads the first scene of prefabs.txt.</summary>
 		public static void Start(string prefsPath)
 		{
+			PlayerPrefs.Flush();
 			Engine.Reset();
 			PlayerPrefs.Open(prefsPath);
 			Input.acceleration = new Vector3(0, 0, -1);
@@ -164,7 +165,11 @@ namespace UnityEngine
 				{
 					if (Member(c, "onClick") != null) return true;
 				}
-				else if (c.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null) != null) return true;
+				else
+				{
+					for (System.Type t = c.GetType(); t != null; t = t.BaseType)
+						if (t.GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, System.Type.EmptyTypes, null) != null) return true;
+				}
 			}
 			return false;
 		}

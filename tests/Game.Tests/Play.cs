@@ -5,17 +5,35 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Starts the player on a fresh PlayerPrefs file, as the start program does.</summary>
+/// <summary>Drives the game as the start program does: a fresh PlayerPrefs file, taps and time.</summary>
 public static class Play
 {
 	public static string Prefs;
 
+	/// <summary>Starts the game on a fresh PlayerPrefs file and lets the preload open the menu.</summary>
 	public static void Start(string language = "English")
 	{
+		ResetStatics();
 		Application.systemLanguage = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), language);
 		Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
 		Host.Start(Prefs);
 		Host.Step(0.5f);
+	}
+
+	/// <summary>The game's static state that a new process would start without.</summary>
+	static void ResetStatics()
+	{
+		Set(typeof(MainController), "isShowed", false);
+		Set(typeof(MainController), "isFirstIn", true);
+		Set(typeof(Payment), "paying", false);
+		SceneConstant.isAwardRank = false;
+		AdVedioCallBack.WatchAdNum = 0;
+		Time.timeScale = 1f;
+	}
+
+	public static void Set(Type type, string field, object value)
+	{
+		type.GetField(field, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(null, value);
 	}
 
 	/// <summary>Starts again on the same PlayerPrefs file, as after quitting the game.</summary>
@@ -24,4 +42,33 @@ public static class Play
 		Host.Start(Prefs);
 		Host.Step(0.5f);
 	}
+
+	public static void Tap(string name, float wait = 0.2f)
+	{
+		Assert.True(Host.Click(name), "nothing to tap named " + name + " on:\n" + Host.Screen());
+		Host.Step(wait);
+	}
+
+	public static bool Shows(string text)
+	{
+		return Host.Screen().Contains(text);
+	}
+
+	/// <summary>From a fresh start to the main menu with today's sign-in taken.</summary>
+	public static void ToMenu(string language = "English")
+	{
+		Start(language);
+		Tap("btnSignIn", 2f);
+	}
+
+}
+
+/// <summary>The device platform with an online config value of its own.</summary>
+public class ConfigPlatform : PlatformEditor, PlatformInterface
+{
+	readonly string config;
+
+	public ConfigPlatform(string config) { this.config = config; }
+
+	string PlatformInterface.UMeng_GetConfigParams(string key) { return config; }
 }
