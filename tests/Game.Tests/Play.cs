@@ -20,7 +20,11 @@ public static class Play
 		Host.Step(0.5f);
 	}
 
-	/// <summary>The game's static state that a new process would start without.</summary>
+	/// <summary>
+	/// The game's static state that a new process would start without. The data tables (CarInfoData
+	/// and the like) keep what they read from PlayerPrefs when first used, for the whole test run, so
+	/// each test that changes a car, level or chapter uses one of its own.
+	/// </summary>
 	static void ResetStatics()
 	{
 		Set(typeof(MainController), "isShowed", false);
