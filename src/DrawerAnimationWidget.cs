@@ -8,7 +8,7 @@ using UnityEngine;
 public class DrawerAnimationWidget : MonoBehaviour
 {
 	public Vector2 positionOffSetIn = new Vector2(0, 0);
-	public Vector2 positionOffSetOut = new Vector2(0, -1000);
+	public Vector2 positionOffSetOut = new Vector2(0, -2000);
 
 	public void In()
 	{

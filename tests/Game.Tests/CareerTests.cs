@@ -60,6 +60,12 @@ public class CareerTests
 		Assert.Equal(2000, GameSettings.CountCoin);
 		Assert.False(Play.Shows("[btnUnlock]"));
 		Assert.True(Play.Shows("[btnCoin]\n2000\n"));
+		Host.Key(KeyCode.Escape);
+		Host.Step(0.5f);
+		Play.Tap("btnOffline", 1f);
+		Assert.True(Play.Shows("New chapter open: Mountain Kings"));
+		Play.Tap("btnChapterNewOK");
+		Assert.False(Play.Shows("New chapter open"));
 	}
 
 	[Fact]

@@ -66,6 +66,22 @@ public class InterfaceTests
 	}
 
 	[Fact]
+	public void TheTitleBarOpensOneShopAtATimeAndBackClosesIt()
+	{
+		Play.ToMenu();
+		Play.Tap("btnOffline", 1f);
+		Play.Tap("btnCoin");
+		Assert.True(Play.Shows("x60000"));
+		Assert.False(Play.Shows("x30\n"));
+		Play.Tap("btnN2O");
+		Assert.True(Play.Shows("x30\n"));
+		Assert.False(Play.Shows("x60000"));
+		Host.Key(KeyCode.Escape);
+		Assert.False(Play.Shows("x30\n"));
+		Assert.Equal("CommonScene", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void AToastShowsForAWhile()
 	{
 		Play.ToMenu();
