@@ -77,10 +77,15 @@ static class Program
 				else Host.Touch(n[0], n[1], n[2], n[3], n.Length > 4 ? n[4] : 0.3f);
 				Host.Step(0.2f);
 				break;
+			case "hold":
+				float[] h = w.Skip(1).Select(s => float.Parse(s, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+				Host.Hold(h[0], Enumerable.Range(0, (h.Length - 1) / 2).Select(i => new Vector2(h[1 + 2 * i], h[2 + 2 * i])).ToArray());
+				Host.Step(0.2f);
+				break;
 			case "quit":
 				return false;
 			default:
-				Console.WriteLine("! commands: screen, click NAME, type FIELD TEXT, back, wait SECONDS, tilt X, touch X Y [X2 Y2] [SECONDS], quit");
+				Console.WriteLine("! commands: screen, click NAME, type FIELD TEXT, back, wait SECONDS, tilt X, touch X Y [X2 Y2] [SECONDS], hold SECONDS X Y [X Y ...], quit");
 				return true;
 		}
 		Show(false);

@@ -49,7 +49,9 @@ public class WMCar_Hero : WMCar
 		}
 		float steer = driver.CarSteer;
 		bool brake = driver.BrakeKey;
-		bool drift = brake && Mathf.Abs(steer) >= DRIFT_STEER && carSpeedKM >= DRIFT_MIN_SPEED;
+		// A drift starts by braking into a turn and lasts while the turn does; the race screen lets go
+		// of the brake once the car drifts.
+		bool drift = (brake || IsDrift) && Mathf.Abs(steer) >= DRIFT_STEER && carSpeedKM >= DRIFT_MIN_SPEED;
 		if (drift != IsDrift)
 		{
 			IsDrift = drift;

@@ -86,6 +86,18 @@ namespace UnityEngine
 			Step(frames * Engine.FrameTime);
 		}
 
+		/// <summary>Fingers held still at the points given (each its own finger) for the seconds given, then lifted.</summary>
+		public static void Hold(float seconds, params Vector2[] fingers)
+		{
+			int frames = Math.Max(2, (int)Math.Round(seconds / Engine.FrameTime));
+			for (int i = 0; i < frames; i++)
+			{
+				TouchPhase phase = i == 0 ? TouchPhase.Began : i == frames - 1 ? TouchPhase.Ended : TouchPhase.Stationary;
+				Input.queued.Enqueue(fingers.Select((p, f) => new UnityEngine.Touch { position = p, phase = phase, fingerId = f }).ToArray());
+			}
+			Step(frames * Engine.FrameTime);
+		}
+
 		public static GameObject Find(string name)
 		{
 			return Engine.AllObjects().Where(g => g.activeInHierarchy && Matches(g, name)).OrderBy(g => g.instanceId).LastOrDefault();

@@ -58,6 +58,19 @@ public static class Play
 		return Host.Screen().Contains(text);
 	}
 
+	/// <summary>From a fresh start through the career, the garage and the loading screen to the
+	/// countdown of the first level's race.</summary>
+	public static void ToRace()
+	{
+		ToMenu();
+		Tap("btnOffline", 1f);
+		Tap("itemLevels[0]", 1f);
+		Tap("btnMain", 1f);
+		Tap("btnCancel", 0.5f);
+		Tap("container", 2f);
+		Assert.Equal("RaceScene", Application.loadedLevelName);
+	}
+
 	/// <summary>From a fresh start to the main menu with today's sign-in taken.</summary>
 	public static void ToMenu(string language = "English")
 	{
