@@ -336,10 +336,21 @@ public class NewResultController : AbstractController
 
 	private void RateGame(GameObject go)
 	{
+		savedRateTime = Time.realtimeSinceStartup;
+		PlatformUtil.Comment();
 	}
 
 	private void ShowOnlineView(GameObject go)
 	{
+		LevelInfo level = LevelInfoManager.GetSelectedLevelInfo();
+		if (level.ChapterId == 9)
+		{
+			ViewOnline.Show(null, null, ViewOnline.TabEnum.Exam, ViewOnline.CurrentLevel, level.Id);
+		}
+		else
+		{
+			ViewOnline.Show(null, null, ViewOnline.TabEnum.Level, level.Id);
+		}
 	}
 
 	public override void Back(GameObject button)

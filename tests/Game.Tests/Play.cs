@@ -71,6 +71,33 @@ public static class Play
 		Assert.Equal("RaceScene", Application.loadedLevelName);
 	}
 
+	/// <summary>From the menu through the garage, in the car given, to the countdown of a level's
+	/// race (a career level or an exam).</summary>
+	public static void RaceLevel(int levelId, int carId)
+	{
+		LevelInfoManager.SetSelectedLevelInfo(levelId);
+		CarInfoManager.ChangeCarById(carId);
+		CarController.entry = levelId >= 54 ? 2 : 1;
+		CarView.entry = 0;
+		SceneConstant.ShowCommonScene(1);
+		Host.Step(1f);
+		Tap("btnMain", 1f);
+		Tap("btnCancel", 0.5f);
+		Tap("container", 2f);
+		Assert.Equal("RaceScene", Application.loadedLevelName);
+	}
+
+	/// <summary>Lets the race run until the results show.</summary>
+	public static NewResultController ToResults()
+	{
+		for (int i = 0; i < 300 && GameObject.FindObjectOfType(typeof(NewResultController)) == null; i++)
+		{
+			Host.Step(1f);
+		}
+		Host.Step(5f);
+		return (NewResultController)GameObject.FindObjectOfType(typeof(NewResultController));
+	}
+
 	/// <summary>From a fresh start to the main menu with today's sign-in taken.</summary>
 	public static void ToMenu(string language = "English")
 	{
