@@ -10,6 +10,7 @@ using UnityEngine;
 static class Program
 {
 	static string[] shown = new string[0];
+	static GameServer server;
 
 	static int Main(string[] args)
 	{
@@ -21,18 +22,22 @@ static class Program
 			else if (args[i] == "--prefs") prefs = args[++i];
 			else input = new StreamReader(args[i]);
 		}
+		server = new GameServer().Start();
 		Host.Start(prefs);
+		// The game's server setting points at the stand-in.
+		PlayerPrefs.SetString("OL_SERVER", server.Url);
 		Host.Step(0.5f);
 		Show(false);
 		string line;
-		while (!Host.Quit && (line = input.ReadLine()) != null)
+		bool stopped = false;
+		while (!Host.Quit && !stopped && (line = input.ReadLine()) != null)
 		{
 			string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			if (w.Length == 0 || w[0].StartsWith("#")) continue;
 			Console.WriteLine("> " + line.Trim());
 			try
 			{
-				if (!Run(w)) break;
+				stopped = !Run(w);
 			}
 			catch (Exception e)
 			{
@@ -40,7 +45,8 @@ static class Program
 			}
 		}
 		Host.Step(0);
-		Console.WriteLine(Host.Quit ? "(the game quit)" : "(end of input)");
+		Console.WriteLine(Host.Quit ? "(the game quit)" : stopped ? "(stopped)" : "(end of input)");
+		server.Dispose();
 		return 0;
 	}
 
@@ -82,10 +88,14 @@ static class Program
 				Host.Hold(h[0], Enumerable.Range(0, (h.Length - 1) / 2).Select(i => new Vector2(h[1 + 2 * i], h[2 + 2 * i])).ToArray());
 				Host.Step(0.2f);
 				break;
+			case "server":
+				server.Running = w.Length < 2 || w[1] != "off";
+				Console.WriteLine("  (the game server stand-in is " + (server.Running ? "on" : "off") + ")");
+				return true;
 			case "quit":
 				return false;
 			default:
-				Console.WriteLine("! commands: screen, click NAME, type FIELD TEXT, back, wait SECONDS, tilt X, touch X Y [X2 Y2] [SECONDS], hold SECONDS X Y [X Y ...], quit");
+				Console.WriteLine("! commands: screen, click NAME, type FIELD TEXT, back, wait SECONDS, tilt X, touch X Y [X2 Y2] [SECONDS], hold SECONDS X Y [X Y ...], server on|off, quit");
 				return true;
 		}
 		Show(false);

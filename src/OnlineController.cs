@@ -27,6 +27,10 @@ public class OnlineController : MonoBehaviour
 
 	private static OnlineController instance;
 
+	// Requests go to the server one at a time, in the order they are made.
+	private int nextTicket;
+	private int serving;
+
 	public static OnlineController Instance
 	{
 		get
@@ -47,6 +51,27 @@ public class OnlineController : MonoBehaviour
 	}
 
 	private IEnumerator PostEnumerator<T>(string command, byte[] body, object request, Action<object, object, int> callback) where T : class
+	{
+		int ticket = nextTicket++;
+		while (ticket != serving)
+		{
+			yield return null;
+		}
+		try
+		{
+			IEnumerator send = Send<T>(command, body, request, callback);
+			while (send.MoveNext())
+			{
+				yield return send.Current;
+			}
+		}
+		finally
+		{
+			serving++;
+		}
+	}
+
+	private IEnumerator Send<T>(string command, byte[] body, object request, Action<object, object, int> callback) where T : class
 	{
 		string server = OnlineSettings.ServerUrl;
 		if (string.IsNullOrEmpty(server))

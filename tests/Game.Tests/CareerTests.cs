@@ -44,7 +44,7 @@ public class CareerTests
 	public void ALockedChapterIsUnlockedWithCoins()
 	{
 		ToCareer();
-		GameSettings.IndexLevelPage = 3;
+		GameSettings.IndexLevelPage = 4;
 		Host.Key(KeyCode.Escape);
 		Host.Step(0.5f);
 		Play.Tap("btnOffline", 1f);
@@ -53,17 +53,17 @@ public class CareerTests
 		Play.Tap("btnUnlock");
 		Assert.True(Play.Shows("Not enough coins"));
 		Play.Tap("btnCancel");
-		Assert.True(ChapterInfoData.datas[3].IsLocked());
+		Assert.True(ChapterInfoData.datas[4].IsLocked());
 		GameSettings.CountCoin = 20000;
 		Play.Tap("btnUnlock", 0.5f);
-		Assert.False(ChapterInfoData.datas[3].IsLocked());
+		Assert.False(ChapterInfoData.datas[4].IsLocked());
 		Assert.Equal(2000, GameSettings.CountCoin);
 		Assert.False(Play.Shows("[btnUnlock]"));
 		Assert.True(Play.Shows("[btnCoin]\n2000\n"));
 		Host.Key(KeyCode.Escape);
 		Host.Step(0.5f);
 		Play.Tap("btnOffline", 1f);
-		Assert.True(Play.Shows("New chapter open: Mountain Kings"));
+		Assert.True(Play.Shows("New chapter open: Desert Storm"));
 		Play.Tap("btnChapterNewOK");
 		Assert.False(Play.Shows("New chapter open"));
 	}
