@@ -12,6 +12,8 @@ public class AwardRankController : AbstractController
 
 	private UIEventListener.VoidDelegate[] select;
 
+	private static AwardRankController instance;
+
 	void Awake()
 	{
 		awardRankView = GetComponent<AwardRankView>();
@@ -78,9 +80,17 @@ public class AwardRankController : AbstractController
 	/// </summary>
 	public void BuyMatchCoin()
 	{
-		int lack = AwardRankManager.CurrentEntity.costValue.Value - GameSettings.CountCoin;
-		ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), lack);
-		BuyInfoModel.Buy(pack.BuyInfo, this, CoinsBought, null);
+		EntityAwardRank match = AwardRankManager.CurrentEntity;
+		ShopInfo pack = ShopInfoManager.GetSuitedShopInfo(ShopInfoManager.ShopType.SHOP_COIN.ToString(), match.costValue.Value - GameSettings.CountCoin);
+		ViewAwardRankOnline online = (ViewAwardRankOnline)Object.FindObjectOfType(typeof(ViewAwardRankOnline));
+		if (online != null)
+		{
+			online.ShowWaiting(false, string.Empty);
+		}
+		ComponentConstant.CreateBuyDialog(null, null, this, match.name, match.costValue.Value, pack, delegate(GameObject go)
+		{
+			BuyInfoModel.Buy(pack.BuyInfo, this, CoinsBought, null);
+		}, null, 5);
 	}
 
 	private void CoinsBought(string msg)
@@ -170,13 +180,25 @@ public class AwardRankController : AbstractController
 		Application.LoadLevel("MainScene");
 	}
 
+	/// <summary>
+	/// Builds the screen once, then shows it again with the matches reloaded.
+	/// </summary>
 	public static void Create(CommonController commonController)
 	{
-		GameObject obj = (GameObject)Object.Instantiate(Resources.Load("Prefab/View/ViewAwardRank"));
-		GameObject panelRoot = GameObject.FindGameObjectWithTag("PanelRoot");
-		if (panelRoot != null)
+		if (instance == null)
 		{
-			obj.transform.parent = panelRoot.transform;
+			GameObject obj = (GameObject)Object.Instantiate(Resources.Load("Prefab/View/ViewAwardRank"));
+			GameObject panelRoot = GameObject.FindGameObjectWithTag("PanelRoot");
+			if (panelRoot != null)
+			{
+				obj.transform.parent = panelRoot.transform;
+			}
+			instance = obj.GetComponent<AwardRankController>();
+		}
+		else
+		{
+			instance.gameObject.SetActive(true);
+			instance.LoadMatches(null);
 		}
 	}
 }
