@@ -20,6 +20,40 @@ public class RaceTests
 	}
 
 	[Fact]
+	public void TheLoadingScreenOffersTheAdAndStartsByItself()
+	{
+		Play.ToMenu();
+		Play.Tap("btnOffline", 1f);
+		Play.Tap("itemLevels[0]", 1f);
+		Play.Tap("btnMain", 1f);
+		Assert.True(Play.Shows("Rule: finish in the top three\nHarbour, 3 laps forward\n"), Host.Screen());
+		int n2o = GameSettings.CountN2O;
+		Play.Tap("btnConfirm", 1f);
+		Assert.Equal(n2o + 2, GameSettings.CountN2O);
+		Assert.True(Play.Shows("Tap to start ("));
+		Host.Step(12f);
+		Assert.Equal("RaceScene", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void TheSwitchTurnsOnTiltSteeringAndTheCameraButtonSavesTheView()
+	{
+		Play.ToRace();
+		Host.Step(4f);
+		int view = GameSettings.DriveView;
+		Play.Tap("btnCamera");
+		Assert.Equal(1 - view, GameSettings.DriveView);
+		Play.Tap("btnSwitchInput");
+		Assert.Equal(0, GameSettings.ControlWay);
+		Assert.True(Play.Shows("<btn_gravity>"));
+		WMCar_Hero hero = (WMCar_Hero)Race.racer;
+		Host.Tilt(0.3f);
+		Host.Step(0.5f);
+		Assert.True(hero.roadPosition > 0.1f);
+		Host.Tilt(0f);
+	}
+
+	[Fact]
 	public void AFinishedRaceGivesStandingsAndTimes()
 	{
 		Play.ToRace();
