@@ -31,6 +31,8 @@ public class WMCar : MonoBehaviour
 
 	protected PE_IUserInput driver;
 	private bool nitroBurning;
+	private NitroFire nitroFire;
+	private int nitrosShown;
 	protected RaceConst.DriverMode driverMode;
 
 	public virtual void Setup(VehicleInfo vehicle, int circles)
@@ -41,6 +43,8 @@ public class WMCar : MonoBehaviour
 		realAccele = vehicle.realAccele;
 		carGid = vehicle.carInfo.GID;
 		stockNitro = new Prop_Nitro(vehicle.n2oCount, NITRO_BURN_TIME, NITRO_COOL_TIME);
+		NitroFire[] fires = GetComponentsInChildren<NitroFire>(true);
+		nitroFire = fires.Length > 0 ? fires[0] : null;
 		ResetRace();
 	}
 
@@ -59,6 +63,7 @@ public class WMCar : MonoBehaviour
 		stockNitro.currentCoolTime = 0f;
 		stockNitro.count = vehicle.n2oCount;
 		nitroBurning = false;
+		ShowNitroFire(0);
 	}
 
 	public void SetDriver(RaceConst.DriverMode mode, PE_IUserInput input)
@@ -102,6 +107,7 @@ public class WMCar : MonoBehaviour
 			OnNitroEnd();
 		}
 		nitroBurning = stockNitro.IsBeUsed();
+		ShowNitroFire(ActiveNitros());
 		Steer(deltaTime);
 		float top = CurrentTopSpeed();
 		if (carSpeedKM < top)
@@ -131,6 +137,31 @@ public class WMCar : MonoBehaviour
 			return lap;
 		}
 		return -1;
+	}
+
+	/// <summary>
+	/// Nitros burning now.
+	/// </summary>
+	protected virtual int ActiveNitros()
+	{
+		return stockNitro.IsBeUsed() ? 1 : 0;
+	}
+
+	/// <summary>
+	/// The exhaust flame burns while a nitro does, brighter for two.
+	/// </summary>
+	private void ShowNitroFire(int active)
+	{
+		if (nitroFire == null || active == nitrosShown)
+		{
+			return;
+		}
+		nitrosShown = active;
+		nitroFire.gameObject.SetActive(active > 0);
+		if (active > 0)
+		{
+			nitroFire.SetCurrentActiveNitros(active, IsAutoDriver);
+		}
 	}
 
 	/// <summary>

@@ -86,6 +86,11 @@ public class WMCar_Hero : WMCar
 		}
 	}
 
+	protected override int ActiveNitros()
+	{
+		return base.ActiveNitros() + (driftNitro.IsBeUsed() ? 1 : 0);
+	}
+
 	protected override void OnNitroFire()
 	{
 		Post(StrategyManager.HeroEvent.FireNitro);

@@ -83,7 +83,9 @@ public class RaceTests
 		Host.Step(15f);
 		int stock = GameSettings.CountN2O;
 		float top = Race.racer.topSpeed;
+		Assert.Empty(Race.racer.GetComponentsInChildren<NitroFire>());
 		Play.Tap("buttonNitro", 2f);
+		Assert.Single(Race.racer.GetComponentsInChildren<NitroFire>());
 		Assert.Equal(stock - 1, GameSettings.CountN2O);
 		Assert.Equal(1, Race.racer.register.TotalN2OFireCount);
 		Assert.True(Race.racer.carSpeedKM > top);
