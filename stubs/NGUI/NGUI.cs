@@ -1,17 +1,11 @@
 // Stand-in for the NGUI user-interface library. Widgets hold their text, sprite name, colour and
 // alpha; UIEventListener's delegates are what a tap calls; tweens move their value over their
 // duration on the player loop. Nothing is drawn.
-using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
-	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
-
 	Color mColor = Color.white;
-
-	public Pivot pivot = Pivot.Center;
 
 	public Color color { get { return mColor; } set { mColor = value; } }
 
@@ -21,13 +15,9 @@ public class UIWidget : MonoBehaviour
 
 	public int height { get; set; } = 100;
 
-	public int depth { get; set; }
-
 	public GameObject cachedGameObject { get { return gameObject; } }
 
 	public Transform cachedTransform { get { return transform; } }
-
-	public void MarkAsChanged() { }
 }
 
 public class UILabel : UIWidget
@@ -39,8 +29,6 @@ public class UILabel : UIWidget
 
 public class UISprite : UIWidget
 {
-	public UIAtlas atlas { get; set; }
-
 	public string spriteName { get; set; } = string.Empty;
 
 	public float fillAmount { get; set; } = 1;
@@ -48,7 +36,6 @@ public class UISprite : UIWidget
 
 public class UITexture : UIWidget
 {
-	public Texture mainTexture { get; set; }
 }
 
 /// <summary>A text field; the host types into it.</summary>
@@ -92,7 +79,6 @@ public class UIAtlas : MonoBehaviour
 
 public class UIButton : MonoBehaviour
 {
-	public bool isEnabled { get { return enabled; } set { enabled = value; } }
 }
 
 public class UICenterOnChild : MonoBehaviour
@@ -171,58 +157,27 @@ public class UIButtonMessage : MonoBehaviour
 public abstract class UITweener : MonoBehaviour
 {
 	public enum Method { Linear = 0, EaseIn = 1, EaseOut = 2, EaseInOut = 3, BounceIn = 4, BounceOut = 5 }
-	public enum Style { Once, Loop, PingPong }
-
 	public Method method = Method.Linear;
-	public Style style = Style.Once;
 	public float duration = 1;
-	public float delay;
-	public List<Action> onFinished = new List<Action>();
 
 	float mFactor;
-	float mDelayLeft;
-	float mDirection = 1;
-
-	public float tweenFactor { get { return mFactor; } }
-
-	void OnEnable() { mDelayLeft = delay; }
 
 	void Update()
 	{
-		if (mDelayLeft > 0) { mDelayLeft -= Time.deltaTime; return; }
-		mFactor += mDirection * (duration > 0 ? Time.deltaTime / duration : 1);
+		mFactor += duration > 0 ? Time.deltaTime / duration : 1;
 		bool done = mFactor >= 1 || mFactor <= 0;
-		if (done && style != Style.Once)
-		{
-			if (style == Style.Loop) mFactor = mDirection > 0 ? 0 : 1;
-			else mDirection = -mDirection;
-			done = false;
-		}
 		mFactor = Mathf.Clamp01(mFactor);
 		OnUpdate(mFactor);
-		if (done)
-		{
-			enabled = false;
-			foreach (Action a in onFinished.ToArray()) a();
-		}
+		if (done) enabled = false;
 	}
 
 	public void Reset()
 	{
-		mFactor = mDirection > 0 ? 0 : 1;
+		mFactor = 0;
 		OnUpdate(mFactor);
 	}
 
-	public void Play(bool forward)
-	{
-		mDirection = forward ? 1 : -1;
-		if (!enabled) enabled = true;
-		else mDelayLeft = delay;
-	}
-
-	public void PlayForward() { Play(true); }
-
-	public void PlayReverse() { Play(false); }
+	public void PlayForward() { enabled = true; }
 
 	protected abstract void OnUpdate(float factor);
 }
@@ -259,14 +214,6 @@ public class TweenPosition : UITweener
 	public Vector3 to;
 
 	protected override void OnUpdate(float factor) { transform.localPosition = Vector3.Lerp(from, to, factor); }
-}
-
-public class TweenScale : UITweener
-{
-	public Vector3 from = Vector3.one;
-	public Vector3 to = Vector3.one;
-
-	protected override void OnUpdate(float factor) { transform.localScale = Vector3.Lerp(from, to, factor); }
 }
 
 public class TweenVolume : UITweener

@@ -16,13 +16,6 @@ namespace UnityEngine
 		Unknown = 42
 	}
 
-	public enum RuntimePlatform
-	{
-		WindowsEditor = 7,
-		IPhonePlayer = 8,
-		Android = 11
-	}
-
 	public sealed class Application
 	{
 		public static string loadedLevelName { get; internal set; }
@@ -30,10 +23,6 @@ namespace UnityEngine
 		public static int targetFrameRate { get; set; }
 
 		public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
-
-		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-
-		public static bool isPlaying { get { return true; } }
 
 		public static void LoadLevel(string name) { Engine.LoadLevel(name); }
 
@@ -81,8 +70,6 @@ namespace UnityEngine
 	public sealed class Debug
 	{
 		public static void Log(object message) { Console.Error.WriteLine(message); }
-		public static void LogWarning(object message) { Console.Error.WriteLine(message); }
-		public static void LogError(object message) { Console.Error.WriteLine(message); }
 	}
 
 	public sealed class PlayerPrefs
@@ -125,14 +112,6 @@ namespace UnityEngine
 
 		static void Set(string key, string value) { values[key] = value; dirty = true; }
 
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
-
-		public static void DeleteKey(string key) { dirty |= values.Remove(key); }
-
-		public static void Save() { Flush(); }
-
-		public static int GetInt(string key) { return GetInt(key, 0); }
-
 		public static int GetInt(string key, int defaultValue)
 		{
 			string v;
@@ -142,8 +121,6 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) { Set(key, value.ToString(CultureInfo.InvariantCulture)); }
 
-		public static float GetFloat(string key) { return GetFloat(key, 0); }
-
 		public static float GetFloat(string key, float defaultValue)
 		{
 			string v;
@@ -152,8 +129,6 @@ namespace UnityEngine
 		}
 
 		public static void SetFloat(string key, float value) { Set(key, value.ToString("R", CultureInfo.InvariantCulture)); }
-
-		public static string GetString(string key) { return GetString(key, string.Empty); }
 
 		public static string GetString(string key, string defaultValue)
 		{
@@ -213,8 +188,7 @@ namespace UnityEngine
 	public enum KeyCode
 	{
 		None = 0,
-		Escape = 27,
-		Menu = 319
+		Escape = 27
 	}
 
 	public enum TouchPhase
@@ -253,8 +227,6 @@ namespace UnityEngine
 		public static Vector3 mousePosition { get; private set; }
 
 		public static bool GetKeyUp(KeyCode key) { return key != KeyCode.None && keyUp == key; }
-
-		public static bool GetKeyDown(KeyCode key) { return GetKeyUp(key); }
 
 		public static bool GetMouseButton(int button) { return button == 0 && current.Length > 0 && current[0].phase != TouchPhase.Ended; }
 

@@ -26,7 +26,6 @@ namespace UnityEngine
 
 		public void Pause() { isPlaying = false; }
 
-		public void PlayOneShot(AudioClip clip, float volume) { }
 	}
 
 	public sealed class AudioListener : Behaviour
@@ -135,8 +134,6 @@ namespace UnityEngine
 		readonly Task task;
 		byte[] mBytes = new byte[0];
 		string mError;
-
-		public WWW(string url) : this(url, null) { }
 
 		public WWW(string url, byte[] postData)
 		{

@@ -28,7 +28,6 @@ namespace UnityEngine
 			public MonoBehaviour target;
 			public string method;
 			public float time;
-			public float repeat;
 		}
 
 		public static IEnumerable<GameObject> AllObjects()
@@ -208,12 +207,6 @@ namespace UnityEngine
 			return co;
 		}
 
-		public static void StopCoroutines(MonoBehaviour owner)
-		{
-			foreach (Coroutine co in coroutines) if (co.owner == owner) co.done = true;
-			coroutines.RemoveAll(co => co.owner == owner);
-		}
-
 		static void Step(Coroutine co)
 		{
 			bool more;
@@ -264,7 +257,7 @@ namespace UnityEngine
 			foreach (Invocation i in invokes.ToArray())
 			{
 				if (i.time > Time.time || !invokes.Contains(i)) continue;
-				if (i.repeat >= 0) i.time += Math.Max(i.repeat, FrameTime); else invokes.Remove(i);
+				invokes.Remove(i);
 				if (Object.Alive(i.target)) Call(i.target, i.method);
 			}
 			RunCoroutines(false);

@@ -14,8 +14,6 @@ namespace UnityEngine
 
 		public virtual string name { get { return mName; } set { mName = value; } }
 
-		public int GetInstanceID() { return instanceId; }
-
 		public static implicit operator bool(Object o) { return Alive(o); }
 
 		internal static bool Alive(Object o) { return !ReferenceEquals(o, null) && !o.destroyed; }
@@ -109,8 +107,6 @@ namespace UnityEngine
 
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
-		public Camera camera { get { return GetComponent<Camera>(); } }
-
 		public bool activeSelf { get { return activeSelfFlag; } }
 
 		public bool activeInHierarchy
@@ -187,13 +183,6 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, object value) { Engine.Send(this, methodName, value); }
 
-		public void BroadcastMessage(string methodName, object value)
-		{
-			foreach (Transform t in transform.children.ToArray())
-				t.gameObject.BroadcastMessage(methodName, value);
-			Engine.Send(this, methodName, value);
-		}
-
 		public static GameObject Find(string name)
 		{
 			foreach (GameObject go in Engine.AllObjects())
@@ -207,8 +196,6 @@ namespace UnityEngine
 				if (go.tag == tag && go.activeInHierarchy) return go;
 			return null;
 		}
-
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
 	}
 
 	public class Component : Object
@@ -224,8 +211,6 @@ namespace UnityEngine
 		public Renderer renderer { get { return gameObject.renderer; } }
 
 		public AudioSource audio { get { return gameObject.audio; } }
-
-		public Camera camera { get { return gameObject.camera; } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 
@@ -267,23 +252,12 @@ namespace UnityEngine
 		internal bool awoken;
 		internal bool started;
 
-		public bool useGUILayout { get; set; }
-
 		public Coroutine StartCoroutine(System.Collections.IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 
-		public void StopAllCoroutines() { Engine.StopCoroutines(this); }
-
-		public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, time = Time.time + time, repeat = -1 }); }
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, time = Time.time + time, repeat = repeatRate }); }
-
-		public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.target == this); }
+		public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, time = Time.time + time }); }
 
 		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.target == this && i.method == methodName); }
 
-		public bool IsInvoking(string methodName) { return Engine.invokes.Exists(i => i.target == this && i.method == methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class Transform : Component, System.Collections.IEnumerable
@@ -380,13 +354,6 @@ namespace UnityEngine
 		}
 
 		public Transform FindChild(string name) { return Find(name); }
-
-		public bool IsChildOf(Transform other)
-		{
-			for (Transform t = this; t != null; t = t.mParent)
-				if (t == other) return true;
-			return false;
-		}
 
 		public System.Collections.IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 	}
