@@ -257,7 +257,8 @@ public static class GameSettings
 
 	/// <summary>
 	/// Loads what the managers need before any screen reads it: the skill points (which also open
-	/// the chapters the achievement reached), and counts a new day of play for the sign-in.
+	/// the chapters the achievement reached), and counts a new day of play for the sign-in; then
+	/// the pay plugin reads the store's prices and grants the orders paid while the game was away.
 	/// </summary>
 	public static void LoadData()
 	{
@@ -268,5 +269,7 @@ public static class GameSettings
 			LoginDayCount = 1;
 		}
 		isLoaded = true;
+		Payment.PayPlugin.DealWithProductInfo();
+		Payment.PayPlugin.DealWithMissOrder();
 	}
 }

@@ -3,8 +3,6 @@
 /// </summary>
 public class RoleInfo
 {
-	public const int ROLE_COUNT = 12;
-
 	private int mId;
 
 	public RoleInfo(int id)
