@@ -4,7 +4,7 @@ using Xunit;
 public class FoundationTests
 {
 	[Fact]
-	public void PlayerLoopRunsGameScriptsOnVirtualTime()
+	public void ThePlayerLoopRunsGameScriptsOnVirtualTime()
 	{
 		Play.Start();
 		AutoRotation spin = new GameObject("spinner").AddComponent<AutoRotation>();
@@ -18,12 +18,12 @@ public class FoundationTests
 	}
 
 	[Fact]
-	public void PlayerPrefsSurviveARestart()
+	public void AGameFileKeepsItsStateInPlayerPrefsAcrossARestart()
 	{
 		Play.Start();
-		PlayerPrefs.SetInt("coins", 7);
-		Host.Step(0);
+		new CarInfo(9, 30009, 401, 1, "V09", 15, 31).ChangePaint(3);
 		Play.Restart();
-		Assert.Equal(7, PlayerPrefs.GetInt("coins", 0));
+		Assert.Equal(3, new CarInfo(9, 30009, 401, 1, "V09", 15, 31).GetCurrentSelectedPaintIndex());
+		Assert.Equal("MainScene", Application.loadedLevelName);
 	}
 }
