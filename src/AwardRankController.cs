@@ -8,6 +8,7 @@ using UnityEngine;
 /// </summary>
 public class AwardRankController : AbstractController
 {
+	[HideInInspector]
 	public AwardRankView awardRankView;
 
 	private UIEventListener.VoidDelegate[] select;

@@ -156,7 +156,12 @@ namespace UnityEngine
 			foreach (Component c in go.components)
 			{
 				FieldInfo f = c.GetType().GetField(key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (f != null && (value == "null" || IsObjectType(f.FieldType) && !f.FieldType.IsArray)) { refs.GetOrCreateValue(c)[key] = value == "null" ? null : value; return; }
+				if (f != null && (value == "null" || IsObjectType(f.FieldType) && !f.FieldType.IsArray))
+				{
+					if (!SerializedFields(c.GetType()).Any(s => s.Name == key)) continue;
+					refs.GetOrCreateValue(c)[key] = value == "null" ? null : value;
+					return;
+				}
 				if (f != null) { f.SetValue(c, Convert(value, f.FieldType)); return; }
 				PropertyInfo p = c.GetType().GetProperty(key, BindingFlags.Instance | BindingFlags.Public);
 				if (p != null && p.CanWrite) { p.SetValue(c, Convert(value, p.PropertyType)); return; }
