@@ -127,6 +127,7 @@ public class AwardRankController : AbstractController
 			BuyMatchCoin();
 			return;
 		}
+		NewTitleBarInfoWidget.UpdateDataAfterGetReward();
 		AwardRankManager.CurrentAIInfo = rsp;
 		SceneConstant.isAwardRank = true;
 		CarController.entry = (int)CarController.EntryEnum.awardrank;

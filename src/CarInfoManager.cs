@@ -9,15 +9,27 @@ public class CarInfoManager
 	const string CURRENT_CAR_ID = "CurrentCarId";
 
 	/// <summary>
-	/// The car a prize match's car limit names (its carLimitValue is a car GID), else the current car.
+	/// A car that fits the prize match: the car its limit names (carLimitValue a car GID); under a
+	/// class limit (a class GID) the current car if its class is that one or lower, else the first
+	/// car of that class; with no limit the current car.
 	/// </summary>
 	public static int AwardRankFitCarIndex
 	{
 		get
 		{
 			EntityAwardRank entity = AwardRankManager.CurrentEntity;
-			CarInfo car = entity != null && entity.carLimitValue != null ? GetCarInfoByGID(entity.carLimitValue.Value) : null;
-			return car != null ? car.Id : CurrentCarId();
+			if (entity == null || entity.carLimitValue == null)
+			{
+				return CurrentCarId();
+			}
+			CarInfo car = GetCarInfoByGID(entity.carLimitValue.Value);
+			if (car != null)
+			{
+				return car.Id;
+			}
+			int classId = entity.GetLimitClassId();
+			List<CarInfo> cars = GetCurrentCarClassListInfo(classId);
+			return GetCurrentCarInfo().ClassType.Id >= classId || cars.Count == 0 ? CurrentCarId() : cars[0].Id;
 		}
 	}
 

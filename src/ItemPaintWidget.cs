@@ -62,6 +62,7 @@ public class ItemPaintWidget : MonoBehaviour
 	private void BuySuccess(string msg)
 	{
 		Paint.IsLocked = false;
+		NewTitleBarInfoWidget.UpdateDataAfterGetReward();
 		CarInfoManager.GetCurrentCarInfo().ChangePaint(index);
 		UpdateInfo();
 		HideBuyBtn();

@@ -450,8 +450,8 @@ public class LevelInfo
         {
             myRecord.cid = null;
         }
-        // Seconds become hundredths: 63.456 rounds to 63.46, giving 6346.
-        myRecord.t = (int)(Math.Round(RecordTime, 2) * 100);
+        // Seconds become hundredths: 63.456 rounds to 6346.
+        myRecord.t = (int)Math.Round(RecordTime * 100);
         myRecord.n2o = GetProperty(PROPERTY_N2OCOUNT);
 		myRecord.crash = GetProperty(PROPERTY_CRASHCOUNT);
         return myRecord;

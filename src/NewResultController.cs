@@ -37,6 +37,7 @@ public class NewResultController : AbstractController
 		resultView.delContinue = Continue;
 		resultView.delReturnToLevel = ReturnToLevel;
 		resultView.delViewOnline = ShowOnlineView;
+		delBack = Continue;
 	}
 
 	private void Start()

@@ -115,10 +115,15 @@ public class OnlineController : MonoBehaviour
 
 	/// <summary>
 	/// Sends the player's profile, keeps the id the server gives back, then uploads each level
-	/// record marked for upload.
+	/// record marked for upload; with the id already known the records go first, ahead of the
+	/// requests made after this one.
 	/// </summary>
 	public void UpdateAll()
 	{
+		if (OnlineSettings.GetIntProperty("OL_USERID") != 0)
+		{
+			PostPendingRecords();
+		}
 		RequestUserUpdate request = new RequestUserUpdate();
 		request.user = GetSelfInfo();
 		request.protocolVer = PROTOCOL_VER;
@@ -158,6 +163,11 @@ public class OnlineController : MonoBehaviour
 			OnlineSettings.SetIntProperty("OL_USERID", self.id.Value);
 		}
 		OnlineSettings.SetIntProperty("OL_BLACK", rsp.status == -1 ? 1 : 0);
+		PostPendingRecords();
+	}
+
+	private void PostPendingRecords()
+	{
 		foreach (LevelInfo level in LevelInfoData.datas)
 		{
 			if (level.NeedUploaded())

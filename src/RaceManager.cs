@@ -160,7 +160,7 @@ public class RaceManager : MonoBehaviour
 		float lapLength = levelConfig.track.Length;
 		foreach (WMCar car in cars)
 		{
-			int lap = car.Drive(deltaTime, raceTime, lapLength);
+			int lap = car.Drive(deltaTime, lapLength);
 			if (lap >= 0)
 			{
 				OnLapCompleted(car, lap);

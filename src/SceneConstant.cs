@@ -36,13 +36,21 @@ public static class SceneConstant
 
 	/// <summary>
 	/// Hides the current screen and opens screen toScene, remembering fromScene for the garage's
-	/// way back.
+	/// way back. The garage is destroyed instead, as it sets itself up for CarView.entry only when
+	/// it is built.
 	/// </summary>
 	public static void ReplaceScene(AbstractController current, int? fromScene, int toScene)
 	{
 		SceneLast = fromScene.HasValue ? fromScene.Value : -1;
 		current.PopView();
-		current.gameObject.SetActive(false);
+		if (current is CarController)
+		{
+			Object.Destroy(current.gameObject);
+		}
+		else
+		{
+			current.gameObject.SetActive(false);
+		}
 		CommonController.ShowView(toScene);
 	}
 

@@ -89,7 +89,7 @@ public class WMCar : MonoBehaviour
 	/// One step of driving: speed, then distance, lap times and the lap crossings, which the race
 	/// hears of through the return value (the lap just completed, or -1).
 	/// </summary>
-	public int Drive(float deltaTime, float raceTime, float lapLength)
+	public int Drive(float deltaTime, float lapLength)
 	{
 		if (finished || eliminated)
 		{
@@ -127,7 +127,12 @@ public class WMCar : MonoBehaviour
 			if (lap + 1 >= timeRecords.Length)
 			{
 				finished = true;
-				finishTime = raceTime;
+				// The sum of the lap times, as the results add them up.
+				finishTime = 0f;
+				foreach (float time in timeRecords)
+				{
+					finishTime += time;
+				}
 				register.isFinishedLaps = true;
 			}
 			else

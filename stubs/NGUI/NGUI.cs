@@ -85,10 +85,20 @@ public class UICenterOnChild : MonoBehaviour
 {
 	public Transform closestObj;
 
-	/// <summary>Moves the grid so the chosen child sits in the middle.</summary>
+	/// <summary>
+	/// Scrolls the clipping panel above along x, counting the scroll already made, so the chosen
+	/// child sits at the centre of its clip range; the clip range moves the other way with it.
+	/// </summary>
 	public void Recenter()
 	{
-		if (closestObj != null) transform.localPosition = -closestObj.localPosition;
+		UIPanel panel = NGUITools.FindInParents<UIPanel>(gameObject);
+		if (closestObj == null || panel == null) return;
+		float x = 0;
+		for (Transform t = closestObj; t != panel.transform; t = t.parent) x += t.localPosition.x;
+		Vector4 clip = panel.clipRange;
+		float offset = x - clip.x;
+		panel.transform.localPosition -= new Vector3(offset, 0, 0);
+		panel.clipRange = new Vector4(clip.x + offset, clip.y, clip.z, clip.w);
 	}
 }
 

@@ -20,6 +20,8 @@ namespace UnityEngine
 			public string tag;
 			public List<string> types = new List<string>();
 			public List<KeyValuePair<string, string>> values = new List<KeyValuePair<string, string>>();
+			// The index in types of the component each value follows, -1 before the first.
+			public List<int> owners = new List<int>();
 			public List<Node> children = new List<Node>();
 		}
 
@@ -75,7 +77,11 @@ namespace UnityEngine
 				int eq = tok.IndexOf('=');
 				if (tok == ":") continue;
 				if (tok.StartsWith("#")) node.tag = tok.Substring(1);
-				else if (eq > 0) node.values.Add(new KeyValuePair<string, string>(tok.Substring(0, eq), tok.Substring(eq + 1)));
+				else if (eq > 0)
+				{
+					node.values.Add(new KeyValuePair<string, string>(tok.Substring(0, eq), tok.Substring(eq + 1)));
+					node.owners.Add(node.types.Count - 1);
+				}
 				else node.types.Add(tok);
 			}
 			return node;
@@ -136,14 +142,16 @@ namespace UnityEngine
 			if (node.tag != null) go.tag = node.tag;
 			if (parent != null) go.transform.parent = parent;
 			go.activeSelfFlag = false;
-			foreach (string type in node.types) Engine.AddComponentRaw(go, TypeOf(type));
-			foreach (KeyValuePair<string, string> kv in node.values) SetValue(go, kv.Key, kv.Value);
+			List<Component> added = node.types.Select(type => Engine.AddComponentRaw(go, TypeOf(type))).ToList();
+			for (int i = 0; i < node.values.Count; i++)
+				SetValue(go, node.values[i].Key, node.values[i].Value, node.owners[i] < 0 ? null : added[node.owners[i]]);
 			foreach (Node child in node.children) Create(child, go.transform);
 			if (!node.values.Any(kv => kv.Key == "active" && kv.Value == "false")) go.activeSelfFlag = true;
 			return go;
 		}
 
-		static void SetValue(GameObject go, string key, string value)
+		/// <summary>Sets a value on the component it follows if that has the field, else on the first that has.</summary>
+		static void SetValue(GameObject go, string key, string value, Component owner)
 		{
 			if (key == "active") return;
 			if (key == "x" || key == "y" || key == "z")
@@ -153,7 +161,7 @@ namespace UnityEngine
 				go.transform.localPosition = new Vector3(key == "x" ? f : p.x, key == "y" ? f : p.y, key == "z" ? f : p.z);
 				return;
 			}
-			foreach (Component c in go.components)
+			foreach (Component c in owner == null ? go.components : new[] { owner }.Concat(go.components))
 			{
 				FieldInfo f = c.GetType().GetField(key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if (f != null && (value == "null" || IsObjectType(f.FieldType) && !f.FieldType.IsArray))

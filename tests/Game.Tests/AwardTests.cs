@@ -49,6 +49,9 @@ public class AwardTests
 			Play.Tap("btnStart", 1f);
 			Assert.Equal(2000, GameSettings.CountCoin);
 			Assert.Equal(4, AwardRankManager.CurrentAIInfo.aiList.Count);
+			CarInfoManager.ChangeCarById(11);
+			Play.Tap("btnDoubleLine");
+			Assert.True(Play.Shows("<IconA>\nLamborghini Aventador"));
 		}
 	}
 

@@ -124,10 +124,10 @@ public class GarageTests
 	}
 
 	[Fact]
-	public void StartGoesToTheLoadingScreenAndBackReturnsToTheCareer()
+	public void FromTheGarageALevelIsChosenAndStartGoesToTheLoadingScreen()
 	{
-		Play.ToMenu();
-		Play.Tap("btnOffline", 1f);
+		ToGarage();
+		Play.Tap("btnMain", 1f);
 		Play.Tap("itemLevels[0]", 1f);
 		Assert.True(Play.Shows("Chapter 1 Level 1 Harbour Race"));
 		Host.Key(KeyCode.Escape);

@@ -45,6 +45,7 @@ public class ResultTests
 		Assert.Equal(coins, GameSettings.CountCoin);
 		Assert.Equal(points, ArchiveInfoManager.SkillPoint);
 		Assert.True(Play.Shows("[btnRetry]"));
+		Assert.False(Play.Shows("[btnNextLevel]"));
 		Play.Tap("btnUpload", 1f);
 		Assert.Equal("CommonScene", Application.loadedLevelName);
 		Assert.True(Play.Shows("Chevrolet Camaro"));
