@@ -3,9 +3,9 @@ using UnityEngine;
 
 /// <summary>
 /// Base of every screen's controller. Open controllers are kept on a stack (PushView); the top one
-/// that is active gets Back(null) when the device Back key is released, through its Update
-/// (subclasses that override Update call base.Update()). Remove() takes a controller off the stack
-/// and destroys it.
+/// that is active gets Back(null) when the device Back key is released, through its Update, unless
+/// a subclass overrides Update without calling base.Update(). Remove() takes a controller off the
+/// stack and destroys it.
 /// </summary>
 public class AbstractController : MonoBehaviour
 {

@@ -51,7 +51,7 @@ public class AwardRankController : AbstractController
 			OnlineController.Instance.ShowErrorMessage(error != 0 ? error : rsp.status.Value, gameObject, LoadMatches, Back);
 			return;
 		}
-		AwardRankManager.Instance.matches = rsp.matchList ?? new System.Collections.Generic.List<EntityAwardRank>();
+		AwardRankManager.Instance.matches = rsp.matchList == null ? new System.Collections.Generic.List<EntityAwardRank>() : rsp.matchList;
 		awardRankView.ShowMatches(AwardRankManager.Instance.matches, select);
 		if (AwardRankView.FromAwardRank)
 		{
@@ -118,7 +118,7 @@ public class AwardRankController : AbstractController
 			{
 				online.ShowWaiting(false, string.Empty);
 			}
-			OnlineController.Instance.ShowErrorMessage(error != 0 ? error : rsp.status ?? OnlineController.ERROR_DATA, gameObject, null, null);
+			OnlineController.Instance.ShowErrorMessage(error != 0 ? error : (rsp.status.HasValue ? rsp.status.Value : OnlineController.ERROR_DATA), gameObject, null, null);
 			return;
 		}
 		EntityAwardRank match = AwardRankManager.CurrentEntity;

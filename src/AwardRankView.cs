@@ -35,7 +35,7 @@ public class AwardRankView : AbstractView
 		string skill = match.skillPoint == null ? string.Empty : ArchiveInfoData.datas[System.Math.Min(match.skillPoint.Value, ArchiveInfoData._ID_MAX - 1)].ArchiveName;
 		string limit = LimitInfoData.datas[match.GetLimitTypeId()].Hint;
 		string award = match.GetEntityAwardRankResultNum() > 0 ? match.GetHightestAward() : string.Empty;
-		return string.Format(i18n.GetString(197), match.name, i18n.GetString(200 + (match.state ?? 0)),
+		return string.Format(i18n.GetString(197), match.name, i18n.GetString(200 + (match.state.HasValue ? match.state.Value : 0)),
 			match.GetMatchBegin().ToString("MM-dd HH:mm"), match.GetMatchEnd().ToString("MM-dd HH:mm"), cost, skill,
 			match.GetRoadName(), match.trackLap, i18n.GetString(match.trackDir == 0 ? 92 : 91), limit, award);
 	}

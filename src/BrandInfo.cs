@@ -1,16 +1,10 @@
 /// <summary>
-/// A car brand: its id, GID and the string id of its name.
+/// A car brand as BrandInfoData lists it: its id, GID and the string id of its name, which nothing
+/// reads, so none is kept.
 /// </summary>
 public class BrandInfo
 {
-	private int mId;
-	private int mGID;
-	private int mNameStringId;
-
 	public BrandInfo(int id, int gid, int nameStringId)
 	{
-		mId = id;
-		mGID = gid;
-		mNameStringId = nameStringId;
 	}
 }

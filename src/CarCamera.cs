@@ -7,12 +7,10 @@ using UnityEngine;
 public class CarCamera : MonoBehaviour
 {
 	public RadialBlur radialBlur = new RadialBlur();
-	public bool far;
 	public bool observingFinishedCar;
 
 	public void SetView(bool far)
 	{
-		this.far = far;
 		GetComponent<Camera>().fieldOfView = far ? 60f : 75f;
 	}
 

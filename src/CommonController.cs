@@ -64,7 +64,7 @@ public class CommonController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The turntable turns and can be dragged while the garage has no dialog open.
+	/// The turntable turns while the garage has no dialog open.
 	/// </summary>
 	public void EnableView()
 	{

@@ -168,7 +168,7 @@ public static class GameSettings
 	}
 
 	/// <summary>
-	/// 1 shows the sign-in by itself, -1 does not.
+	/// The sign-in's reminder check box: 1 ticked, -1 not.
 	/// </summary>
 	public static int DailyCheckinAutoAlert
 	{

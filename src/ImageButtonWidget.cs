@@ -11,9 +11,4 @@ public class ImageButtonWidget : AbstractWidget
 	{
 		gameObject.SetActive(true);
 	}
-
-	public void Hide()
-	{
-		gameObject.SetActive(false);
-	}
 }

@@ -8,8 +8,6 @@
 /// </summary>
 public class LevelInfoData
 {
-	public const int _ID_MAX = 63;
-
 	public static readonly LevelInfo[] datas = new LevelInfo[]
 	{
 	// chapter 1, level 1

@@ -3,8 +3,6 @@
 /// </summary>
 public class LimitInfoData
 {
-	public const int _ID_MAX = 7;
-
 	public static readonly LimitInfo[] datas = new LimitInfo[]
 	{
 		new LimitInfo(0, 33001, 381),

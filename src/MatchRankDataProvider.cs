@@ -32,11 +32,11 @@ public class MatchRankDataProvider : TableDataProvider
 		CarInfo car = item.carId == null ? null : CarInfoManager.GetCarInfoByGID(item.carId.Value);
 		SetColData(0, row + 1);
 		SetColData(1, null, "Avatar_" + item.userIcon, item.userName);
-		SetColData(2, ArchiveInfoManager.GetArchivementBySkillPoint(item.skillPoint ?? 0).ArchiveName);
+		SetColData(2, ArchiveInfoManager.GetArchivementBySkillPoint(item.skillPoint.HasValue ? item.skillPoint.Value : 0).ArchiveName);
 		SetColData(3, car == null ? string.Empty : car.CarName);
-		SetColData(4, Utils.ConvertTime2String((item.matchTime ?? 0) / 100f));
-		SetColData(5, item.n2oCount ?? 0);
-		SetColData(6, item.crashCount ?? 0);
+		SetColData(4, Utils.ConvertTime2String((item.matchTime.HasValue ? item.matchTime.Value : 0) / 100f));
+		SetColData(5, item.n2oCount.HasValue ? item.n2oCount.Value : 0);
+		SetColData(6, item.crashCount.HasValue ? item.crashCount.Value : 0);
 		return rowData;
 	}
 

@@ -4,14 +4,12 @@
 public class ModeInfo
 {
 	private int mId;
-	private int mGID;
 	private int mNameStringId;
 	private int mDescStringId;
 
-	public ModeInfo(int id, int gid, int nameStringId, int descStringId)
+	public ModeInfo(int id, int nameStringId, int descStringId)
 	{
 		mId = id;
-		mGID = gid;
 		mNameStringId = nameStringId;
 		mDescStringId = descStringId;
 	}

@@ -22,7 +22,6 @@ public static class OnlineSettings
 	public static string ServerUrl
 	{
 		get { return PlayerPrefs.GetString("OL_SERVER", string.Empty); }
-		set { PlayerPrefs.SetString("OL_SERVER", value); }
 	}
 
 	public static bool IsBlackUser()

@@ -8,7 +8,7 @@ using UnityEngine;
 public class Payment
 {
 	/// <summary>
-	/// Plugin ids, as bits: the operator plugins 1 to 8 can be combined in a platform's plugin id.
+	/// Plugin ids, one bit each; CreatePlugin takes exactly one of them.
 	/// </summary>
 	public enum PayPluginId
 	{

@@ -3,20 +3,16 @@
 /// </summary>
 public class ProductInfo
 {
-	public string Id;
 	public string Title;
 	public string Description;
 	public double PriceAmount;
 	public string PriceWord;
-	public string PriceCurrencyCode;
 
-	public ProductInfo(string id, string title, double price, string description, string priceWord, string priceCurrencyCode)
+	public ProductInfo(string title, double price, string description, string priceWord)
 	{
-		Id = id;
 		Title = title;
 		PriceAmount = price;
 		Description = description;
 		PriceWord = priceWord;
-		PriceCurrencyCode = priceCurrencyCode;
 	}
 }

@@ -25,7 +25,7 @@ public class ProductInfoManager
 
 	public void AddProduct(string id, string title, double price, string description, string rmbPrice, string priceCurrencyCode)
 	{
-		products[id] = new ProductInfo(id, title, price, description, rmbPrice, priceCurrencyCode);
+		products[id] = new ProductInfo(title, price, description, rmbPrice);
 	}
 
 	public ProductInfo GetProduct(string code)

@@ -34,12 +34,12 @@ public static class RaceConfig
 		foreach (EntityAwardRankAIInfo ai in aiInfo.aiList)
 		{
 			CarInfo car = CarInfoManager.GetCarInfoByGID(ai.carId.Value);
-			UpgradeInfo upgrade = car.UpgradeInfos[System.Math.Min(ai.carLevel ?? 0, car.UpgradeInfos.Length - 1)];
-			VehicleInfo vehicle = new VehicleInfo(false, ai.aiName, ai.aiIcon ?? 0, car);
+			UpgradeInfo upgrade = car.UpgradeInfos[System.Math.Min(ai.carLevel.HasValue ? ai.carLevel.Value : 0, car.UpgradeInfos.Length - 1)];
+			VehicleInfo vehicle = new VehicleInfo(false, ai.aiName, ai.aiIcon.HasValue ? ai.aiIcon.Value : 0, car);
 			vehicle.maxSpeed = upgrade.MaxSpeed;
 			vehicle.realAccele = upgrade.RealAccele;
-			vehicle.paintId = ai.carPaint ?? 0;
-			vehicle.n2oCount = ai.n2oCount ?? 0;
+			vehicle.paintId = ai.carPaint.HasValue ? ai.carPaint.Value : 0;
+			vehicle.n2oCount = ai.n2oCount.HasValue ? ai.n2oCount.Value : 0;
 			config.opponents.Add(vehicle);
 		}
 		return config;

@@ -46,15 +46,15 @@ public class RaceDataProvider : TableDataProvider
 
 	public CellData[] SetRowData(int row, EntityRecord info)
 	{
-		ArchiveInfo archive = ArchiveInfoManager.GetArchivementBySkillPoint(info.skill ?? 0);
+		ArchiveInfo archive = ArchiveInfoManager.GetArchivementBySkillPoint(info.skill.HasValue ? info.skill.Value : 0);
 		CarInfo car = info.cid == null ? null : CarInfoManager.GetCarInfoByGID(info.cid.Value);
 		SetColData(0, row + 1);
 		SetColData(1, atlasAvatar, "Avatar_" + info.icon, info.name);
 		SetColData(2, atlasBarge, archive.Icon, archive.ArchiveName);
 		SetColData(3, car == null ? string.Empty : car.CarName);
-		SetColData(4, Utils.ConvertTime2String((info.t ?? 0) / 100f));
-		SetColData(5, info.n2o ?? 0);
-		SetColData(6, info.crash ?? 0);
+		SetColData(4, Utils.ConvertTime2String((info.t.HasValue ? info.t.Value : 0) / 100f));
+		SetColData(5, info.n2o.HasValue ? info.n2o.Value : 0);
+		SetColData(6, info.crash.HasValue ? info.crash.Value : 0);
 		return rowData;
 	}
 

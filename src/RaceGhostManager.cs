@@ -17,7 +17,6 @@ public static class RaceGhostManager
 	public static float StockNitroProgress;
 
 	public static VehicleInfo hero;
-	public static int racerCount;
 
 	public static void StartNornalLevel(LevelConfig levelConfig, VehicleInfo hero, int racerCount)
 	{
@@ -34,7 +33,6 @@ public static class RaceGhostManager
 		RaceManager.IsNormal = isNormal;
 		RaceManager.AfterGame = false;
 		RaceGhostManager.hero = hero;
-		RaceGhostManager.racerCount = racerCount;
 		Constant.SceneName2Load = RACE_SCENE;
 		Time.timeScale = 1f;
 		Application.LoadLevel(LOADING_SCENE);

@@ -3,8 +3,8 @@
 /// </summary>
 public class RequestSmsSupport
 {
-    public int activePluginId { get; set; }
-    public int pluginId { get; set; }
+    public int? activePluginId { get; set; }
+    public int? pluginId { get; set; }
     public string imsi { get; set; }
-    public int protocolVer { get; set; }
+    public int? protocolVer { get; set; }
 }

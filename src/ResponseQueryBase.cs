@@ -1,5 +1,5 @@
 /// <summary>
-/// Base of the server's answers: the status (0 or less is success), the page the answer starts at,
+/// Base of the server's answers: the status (0 is success), the page the answer starts at,
 /// the caller's own position in the whole list and the list's length.
 /// </summary>
 public class ResponseQueryBase

@@ -55,7 +55,7 @@ public static class SceneConstant
 	}
 
 	/// <summary>
-	/// An exam goes on to the garage to choose the car, with a sliding effect.
+	/// An exam goes on to the garage to choose the car; the effect is not shown.
 	/// </summary>
 	public static void ReplaceScene(AbstractController current, int? fromScene, EFFECTINDEX effect)
 	{

@@ -42,13 +42,13 @@ public class SkillDataProvider : TableDataProvider
 
 	public CellData[] SetRowData(int row, EntityUserInfo info)
 	{
-		ArchiveInfo archive = ArchiveInfoManager.GetArchivementBySkillPoint(info.skill ?? 0);
+		ArchiveInfo archive = ArchiveInfoManager.GetArchivementBySkillPoint(info.skill.HasValue ? info.skill.Value : 0);
 		SetColData(0, row + 1);
 		SetColData(1, atlasAvatar, "Avatar_" + info.icon, info.name);
 		SetColData(2, atlasBarge, archive.Icon, archive.ArchiveName);
-		SetColData(3, info.skill ?? 0);
-		SetColData(4, info.star ?? 0);
-		SetColData(5, info.exam ?? 0);
+		SetColData(3, info.skill.HasValue ? info.skill.Value : 0);
+		SetColData(4, info.star.HasValue ? info.star.Value : 0);
+		SetColData(5, info.exam.HasValue ? info.exam.Value : 0);
 		return rowData;
 	}
 

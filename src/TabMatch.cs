@@ -15,7 +15,7 @@ public class TabMatch : TabContent
 		EntityAwardRank match = AwardRankManager.CurrentEntity;
 		labelMatch.text = match.name;
 		bool running = match.state == (int)EntityAwardRank.ChallengeState.MATCH_STATE_ING;
-		RefershStartButton(i18n.GetString(running ? 172 : 200 + (match.state ?? 0)), running);
+		RefershStartButton(i18n.GetString(running ? 172 : 200 + (match.state.HasValue ? match.state.Value : 0)), running);
 		btnGetAward.SetLabel(i18n.GetString(206));
 		btnGetAward.gameObject.SetActive(match.state >= (int)EntityAwardRank.ChallengeState.MATCH_STATE_AWARD && match.awardList != null && match.isUserHasAward() && !match.GetPrefabValue(EntityAwardRank.InterfaceEnum.writeAwardInfo));
 	}

@@ -117,7 +117,6 @@ public class TableDataProvider : MonoBehaviour
 	protected void SetColData(int col, UIAtlas atlas, string spriteName, object value)
 	{
 		SetColData(col, value);
-		rowData[col].atlas = atlas;
 		rowData[col].spriteName = spriteName;
 	}
 

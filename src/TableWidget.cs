@@ -97,7 +97,7 @@ public class TableWidget : MonoBehaviour
 	{
 		if (row == null)
 		{
-			int position = provider.GetResponse().myPosition ?? 0;
+			int position = provider.GetResponse().myPosition.HasValue ? provider.GetResponse().myPosition.Value : 0;
 			row = position - provider.GetPageOffset() - rowCount / 2;
 		}
 		RefreshData(row);

@@ -3,14 +3,6 @@
 /// </summary>
 public class TrackInfoData
 {
-	public const int TRACK_HARBOUR = 0;
-	public const int TRACK_DOWNTOWN = 1;
-	public const int TRACK_COAST = 2;
-	public const int TRACK_MOUNTAIN = 3;
-	public const int TRACK_DESERT = 4;
-	public const int TRACK_TAIL = 5;
-	public const int _ID_MAX = 6;
-
 	public static readonly TrackInfo[] datas = new TrackInfo[]
 	{
 		new TrackInfo(0, 1, 376, "Track_01", 2400),

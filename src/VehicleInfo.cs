@@ -1,12 +1,11 @@
 /// <summary>
-/// A racer: the driver's name and head and the car; an opponent's top speed and acceleration come
+/// A racer: the driver's name and the car; an opponent's top speed and acceleration come
 /// from its AIInfo, the hero's from the upgrades of its car.
 /// </summary>
 public class VehicleInfo
 {
 	public bool isHero;
 	public string namePlayer;
-	public int head;
 	public CarInfo carInfo;
 	public string carName;
 	public int carId;
@@ -19,7 +18,6 @@ public class VehicleInfo
 	{
 		this.isHero = isHero;
 		namePlayer = name;
-		this.head = head;
 		this.carInfo = carInfo;
 		carName = carInfo.CarName;
 		carId = carInfo.Id;

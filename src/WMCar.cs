@@ -27,13 +27,11 @@ public class WMCar : MonoBehaviour
 	public bool eliminated;
 	public float finishTime;
 	public Prop_Nitro stockNitro;
-	public bool blackLights;
 
 	protected PE_IUserInput driver;
 	private bool nitroBurning;
 	private NitroFire nitroFire;
 	private int nitrosShown;
-	protected RaceConst.DriverMode driverMode;
 
 	public virtual void Setup(VehicleInfo vehicle, int circles)
 	{
@@ -68,13 +66,14 @@ public class WMCar : MonoBehaviour
 
 	public void SetDriver(RaceConst.DriverMode mode, PE_IUserInput input)
 	{
-		driverMode = mode;
 		driver = input;
 	}
 
+	/// <summary>
+	/// The brake lights; nothing is rendered.
+	/// </summary>
 	public void TurnOnBlackLights(bool on)
 	{
-		blackLights = on;
 	}
 
 	/// <summary>

@@ -3,14 +3,12 @@
 /// </summary>
 public class WealthLevel
 {
-	private int mId;
 	private int mWealth;
 	private int mNameStringId;
 	public float multiples;
 
-	public WealthLevel(int id, int wealth, int nameStringId, float multiples)
+	public WealthLevel(int wealth, int nameStringId, float multiples)
 	{
-		mId = id;
 		mWealth = wealth;
 		mNameStringId = nameStringId;
 		this.multiples = multiples;

@@ -1,6 +1,6 @@
 // Stand-in for the game's server: a small HTTP server on loopback speaking the JSON of the game's
 // Request*/Response*/Entity* classes. It keeps in memory what the game sends (players and their
-// skill, wealth and stars; records per level and car; match records and award contacts) and
+// skill, wealth and stars; records per level and car; match records) and
 // answers pages of rankings, with the caller's own position, from it. The prize matches come from
 // matches.json; a match closes for awarding once closeAfter players have raced it.
 using System;
@@ -24,7 +24,6 @@ public class GameServer : IDisposable
 	readonly Dictionary<int, JsonObject> users = new Dictionary<int, JsonObject>();
 	readonly List<JsonObject> records = new List<JsonObject>();
 	readonly Dictionary<int, Dictionary<int, JsonObject>> matchRecords = new Dictionary<int, Dictionary<int, JsonObject>>();
-	readonly List<JsonObject> contacts = new List<JsonObject>();
 	readonly JsonArray matches;
 	int lastUserId;
 	int lastRaceId;
@@ -113,7 +112,6 @@ public class GameServer : IDisposable
 			case "match/upload": return UploadMatchRecord(request);
 			case "match/file": return new JsonObject { ["status"] = 0 };
 			case "match/award":
-				contacts.Add(request.DeepClone().AsObject());
 				return Ok("awardList", Awards(Match(request), Int(request["userId"])));
 			default: return null;
 		}

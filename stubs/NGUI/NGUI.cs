@@ -166,7 +166,7 @@ public class UIButtonMessage : MonoBehaviour
 /// <summary>Moves a value from 'from' to 'to' over its duration while enabled, then stops.</summary>
 public abstract class UITweener : MonoBehaviour
 {
-	public enum Method { Linear = 0, EaseIn = 1, EaseOut = 2, EaseInOut = 3, BounceIn = 4, BounceOut = 5 }
+	public enum Method { Linear = 0, EaseOut = 2 }
 	public Method method = Method.Linear;
 	public float duration = 1;
 

@@ -12,8 +12,7 @@ namespace UnityEngine
 		Chinese = 6,
 		English = 10,
 		ChineseSimplified = 40,
-		ChineseTraditional = 41,
-		Unknown = 42
+		ChineseTraditional = 41
 	}
 
 	public sealed class Application
@@ -88,13 +87,6 @@ namespace UnityEngine
 				int tab = line.IndexOf('\t');
 				if (tab > 0) values[Unescape(line.Substring(0, tab))] = Unescape(line.Substring(tab + 1));
 			}
-		}
-
-		internal static void Clear()
-		{
-			values.Clear();
-			dirty = true;
-			Flush();
 		}
 
 		internal static void Flush()
@@ -203,7 +195,6 @@ namespace UnityEngine
 	public struct Touch
 	{
 		public Vector2 position { get; internal set; }
-		public Vector2 deltaPosition { get; internal set; }
 		public TouchPhase phase { get; internal set; }
 		public int fingerId { get; internal set; }
 	}
@@ -260,9 +251,6 @@ namespace UnityEngine
 	/// <summary>The device's Java side: a plain stand-in that does nothing.</summary>
 	public class AndroidJavaClass
 	{
-		public AndroidJavaClass() { }
-
-		public AndroidJavaClass(string className) { }
 	}
 
 	public sealed class GUIContent

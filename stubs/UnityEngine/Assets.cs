@@ -14,7 +14,6 @@ namespace UnityEngine
 
 	public sealed class AudioSource : Behaviour
 	{
-		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1;
 		public bool loop { get; set; }
 		public bool playOnAwake { get; set; } = true;
@@ -59,8 +58,6 @@ namespace UnityEngine
 
 		public Vector2 mainTextureOffset { get; set; }
 
-		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-
 		public Color GetColor(string propertyName) { return GetColor(Shader.PropertyToID(propertyName)); }
 
 		public Color GetColor(int nameID)
@@ -87,19 +84,13 @@ namespace UnityEngine
 		public TextAsset() : this(new byte[0]) { }
 
 		public string text { get { return Encoding.UTF8.GetString(data); } }
-
-		public byte[] bytes { get { return data; } }
 	}
 
 	public class Renderer : Component
 	{
 		Material[] mMaterials = new Material[0];
 
-		public bool enabled { get; set; } = true;
-
 		public Material[] materials { get { return mMaterials; } set { mMaterials = value ?? new Material[0]; } }
-
-		public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
 
 		public Material material
 		{
@@ -108,14 +99,7 @@ namespace UnityEngine
 				if (mMaterials.Length == 0) mMaterials = new[] { new Material() };
 				return mMaterials[0];
 			}
-			set
-			{
-				if (mMaterials.Length == 0) mMaterials = new Material[1];
-				mMaterials[0] = value;
-			}
 		}
-
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 	}
 
 	public class Collider : Component
@@ -128,7 +112,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Real HTTP: a POST when post data is given, else a GET.</summary>
-	public sealed class WWW : IDisposable
+	public sealed class WWW
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		readonly Task task;
@@ -137,7 +121,6 @@ namespace UnityEngine
 
 		public WWW(string url, byte[] postData)
 		{
-			this.url = url;
 			task = Task.Run(async () =>
 			{
 				try
@@ -155,18 +138,10 @@ namespace UnityEngine
 			});
 		}
 
-		public string url { get; private set; }
-
-		public bool isDone { get { return task.IsCompleted; } }
-
 		public string error { get { Wait(); return mError; } }
 
 		public byte[] bytes { get { Wait(); return mBytes; } }
 
-		public string text { get { return Encoding.UTF8.GetString(bytes); } }
-
 		internal void Wait() { task.Wait(); }
-
-		public void Dispose() { }
 	}
 }

@@ -21,8 +21,6 @@ namespace UnityEngine
 			Engine.LoadLevelNow(Prefabs.FirstScene());
 		}
 
-		public static void ClearPrefs() { PlayerPrefs.Clear(); }
-
 		public static bool Quit { get { return Engine.quit; } }
 
 		/// <summary>Exceptions thrown by the game's messages and coroutines, in order.</summary>
@@ -80,7 +78,7 @@ namespace UnityEngine
 				float t = (float)i / (frames - 1);
 				Vector2 p = new Vector2(x1 + (x2 - x1) * t, y1 + (y2 - y1) * t);
 				TouchPhase phase = i == 0 ? TouchPhase.Began : i == frames - 1 ? TouchPhase.Ended : p == last ? TouchPhase.Stationary : TouchPhase.Moved;
-				Input.queued.Enqueue(new[] { new UnityEngine.Touch { position = p, deltaPosition = p - last, phase = phase, fingerId = 0 } });
+				Input.queued.Enqueue(new[] { new UnityEngine.Touch { position = p, phase = phase, fingerId = 0 } });
 				last = p;
 			}
 			Step(frames * Engine.FrameTime);

@@ -206,12 +206,6 @@ namespace UnityEngine
 
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
-
-		public Renderer renderer { get { return gameObject.renderer; } }
-
-		public AudioSource audio { get { return gameObject.audio; } }
-
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
@@ -281,8 +275,6 @@ namespace UnityEngine
 			set { localRotation = value; }
 		}
 
-		public Vector3 eulerAngles { get { return EulerOf(rotation); } set { localEulerAngles = value; } }
-
 		static Vector3 EulerOf(Quaternion q)
 		{
 			float sinx = 2 * (q.w * q.x - q.y * q.z);
@@ -301,8 +293,6 @@ namespace UnityEngine
 		}
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 
@@ -337,10 +327,6 @@ namespace UnityEngine
 		}
 
 		public Transform root { get { return mParent == null ? this : mParent.root; } }
-
-		public int childCount { get { return children.Count; } }
-
-		public Transform GetChild(int index) { return children[index]; }
 
 		public Transform Find(string name)
 		{

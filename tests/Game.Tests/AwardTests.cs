@@ -6,7 +6,7 @@ public class AwardTests
 	static void ToMatches(GameServer server)
 	{
 		Play.ToMenu("Chinese");
-		OnlineSettings.ServerUrl = server.Url;
+		PlayerPrefs.SetString("OL_SERVER", server.Url);
 		Play.Tap("btnAwardRank", 1f);
 	}
 

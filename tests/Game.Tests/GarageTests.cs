@@ -69,7 +69,7 @@ public class GarageTests
 		Play.Tap("itemPaint2");
 		Play.Tap("btnBuy", 0.5f);
 		Assert.Equal(1000, GameSettings.CountCoin);
-		Renderer body = SceneConstant.CommonController.carShowWidget.carView.transform.GetChild(0).Find("Body").GetComponent<Renderer>();
+		Renderer body = System.Array.Find(SceneConstant.CommonController.carShowWidget.carView.GetComponentsInChildren<Renderer>(), r => r.name == "Body");
 		Assert.Equal(CarInfoData.datas[1].PaintArray[1].MatelColor1, body.materials[0].GetColor("_Color"));
 		Assert.False(CarInfoManager.GetCurrentCarInfo().PaintArray[1].IsLocked);
 		int coins = GameSettings.CountCoin;

@@ -9,7 +9,7 @@ public class OnlineTests
 		using (GameServer server = new GameServer().Start())
 		{
 			Play.ToMenu("Chinese");
-			OnlineSettings.ServerUrl = server.Url;
+			PlayerPrefs.SetString("OL_SERVER", server.Url);
 			Play.RaceLevel(24, 11);
 			Play.ToResults();
 			Assert.False(LevelInfoData.datas[24].NeedUploaded());
@@ -29,7 +29,7 @@ public class OnlineTests
 		using (GameServer server = new GameServer().Start())
 		{
 			Play.ToMenu("Chinese");
-			OnlineSettings.ServerUrl = server.Url;
+			PlayerPrefs.SetString("OL_SERVER", server.Url);
 			OnlineController.Instance.UpdateAll();
 			Host.Step(0.5f);
 			ViewOnline.Show(null);
@@ -59,7 +59,7 @@ public class OnlineTests
 		using (GameServer server = new GameServer().Start())
 		{
 			Play.ToMenu("Chinese");
-			OnlineSettings.ServerUrl = server.Url;
+			PlayerPrefs.SetString("OL_SERVER", server.Url);
 			server.Running = false;
 			ViewOnline.Show(null);
 			Host.Step(0.5f);
