@@ -5,8 +5,7 @@ public class AwardTests
 {
 	static void ToMatches(GameServer server)
 	{
-		Play.ToMenu("Chinese");
-		PlayerPrefs.SetString("OL_SERVER", server.Url);
+		Play.ToMenu("Chinese", server.Url);
 		Play.Tap("btnAwardRank", 1f);
 	}
 

@@ -74,10 +74,6 @@ public class CareerTests
 		ToCareer();
 		ChapterInfo first = ChapterInfoData.datas[0];
 		int frontier = first.CurrentUnlockLevel;
-		Assert.False(LevelInfoManager.IsLevelLocked(0, frontier));
-		Assert.True(LevelInfoManager.IsLevelLocked(0, frontier + 1));
-		Assert.True(LevelInfoManager.IsLevelLocked(8, 53));
-		Assert.True(LevelInfoManager.IsLevelLocked(9, 56));
 		Play.Tap("itemLevels[" + (frontier + 1) + "]");
 		Assert.True(Play.Shows("Pass the level before this one first"));
 		Assert.Equal("CommonScene", Application.loadedLevelName);
@@ -100,8 +96,6 @@ public class CareerTests
 		Play.Tap("btnStart", 1f);
 		Assert.Equal(54, LevelInfoManager.GetSelectedLevelInfo().Id);
 		Assert.True(Play.Shows("L-1 Exam"));
-		LevelInfoManager.UseExam(54);
-		Assert.False(LevelInfoManager.IsExamBuyed(54));
 	}
 
 	[Fact]

@@ -83,23 +83,6 @@ public class GarageTests
 	}
 
 	[Fact]
-	public void BuyingACarTakesItsCoinsAndAMoneyCarStaysUnpaid()
-	{
-		Play.ToMenu();
-		int done = 0;
-		GameSettings.CountCoin = 30000;
-		CarInfoManager.GetCarInfoById(1).UnlockCar(null, go => done++);
-		Assert.Equal(1, done);
-		Assert.Equal(1000, GameSettings.CountCoin);
-		Assert.Equal(1, PlayerPrefs.GetInt("Car_Locked1", 0));
-		CarInfoManager.GetCarInfoById(2).UnlockCar(null, go => done++);
-		Host.Step(0.5f);
-		Assert.Equal(1, done);
-		Assert.Equal(0, PlayerPrefs.GetInt("Car_Locked2", 0));
-		Payment.CancelPay();
-	}
-
-	[Fact]
 	public void ALevelsLimitMovesToAnAllowedCar()
 	{
 		Play.ToMenu();

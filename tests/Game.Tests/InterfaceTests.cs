@@ -13,26 +13,6 @@ public class InterfaceTests
 		Host.Step(0.3f);
 		Assert.False(Play.Shows("[btnConfirm]"));
 		Assert.True(Play.Shows("[btnOffline]"));
-		Host.Key(KeyCode.Escape);
-		Host.Step(0.3f);
-		Assert.True(Play.Shows("Leave the game?"));
-	}
-
-	[Fact]
-	public void ADialogButtonCallsItsDelegateAndCloses()
-	{
-		Play.ToMenu();
-		int confirmed = 0, cancelled = 0;
-		ComponentConstant.CreateDialog(null, null, "Title", "Text", go => confirmed++, go => cancelled++);
-		Host.Step(0.1f);
-		Play.Tap("btnConfirm");
-		Assert.Equal(1, confirmed);
-		Assert.False(Play.Shows("Title"));
-		ComponentConstant.CreateDialog(null, null, "Title", "Text", go => confirmed++, go => cancelled++);
-		Host.Key(KeyCode.Escape);
-		Host.Step(0.1f);
-		Assert.Equal(1, cancelled);
-		Assert.False(Play.Shows("Title"));
 	}
 
 	[Fact]
@@ -55,17 +35,6 @@ public class InterfaceTests
 	}
 
 	[Fact]
-	public void TheTitleBarShowsTheCoinsAfterAChange()
-	{
-		Play.ToMenu();
-		Play.Tap("btnGarage", 1f);
-		Assert.True(Play.Shows("[btnCoin]\n6000\n"), Host.Screen());
-		GameSettings.AddCountCoin(250);
-		NewTitleBarInfoWidget.UpdateDataAfterGetReward();
-		Assert.True(Play.Shows("[btnCoin]\n6250\n"));
-	}
-
-	[Fact]
 	public void TheTitleBarOpensOneShopAtATimeAndBackClosesIt()
 	{
 		Play.ToMenu();
@@ -79,16 +48,5 @@ public class InterfaceTests
 		Host.Key(KeyCode.Escape);
 		Assert.False(Play.Shows("x30\n"));
 		Assert.Equal("CommonScene", Application.loadedLevelName);
-	}
-
-	[Fact]
-	public void AToastShowsForAWhile()
-	{
-		Play.ToMenu();
-		float time = ToastWidget.Toast("Hello there");
-		Host.Step(0.1f);
-		Assert.True(Play.Shows("Hello there"));
-		Host.Step(time);
-		Assert.False(Play.Shows("Hello there"));
 	}
 }

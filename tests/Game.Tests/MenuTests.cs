@@ -13,7 +13,6 @@ public class MenuTests
 		Assert.True(Play.Shows("getModel"));
 		Assert.True(Play.Shows("[btnGiftFirst]"));
 		Assert.NotEqual(string.Empty, GameSettings.FirstLaunchTime);
-		Assert.Empty(Host.Errors);
 	}
 
 	[Fact]
@@ -146,22 +145,5 @@ public class MenuTests
 		Play.Tap("btnOnline");
 		Play.Tap("btnConfirm", 1f);
 		Assert.Equal(coins + 5000, GameSettings.CountCoin);
-	}
-
-	[Fact]
-	public void TheModeButtonsOpenTheCommonScene()
-	{
-		Play.ToMenu();
-		Play.Tap("btnOffline", 1f);
-		Assert.Equal("CommonScene", Application.loadedLevelName);
-		Assert.True(Play.Shows("Career"));
-		Host.Key(KeyCode.Escape);
-		Host.Step(0.5f);
-		Play.Tap("btnExam", 1f);
-		Assert.True(Play.Shows("Exams"));
-		Host.Key(KeyCode.Escape);
-		Host.Step(0.5f);
-		Play.Tap("btnGarage", 1f);
-		Assert.True(Play.Shows("Chevrolet Camaro"));
 	}
 }

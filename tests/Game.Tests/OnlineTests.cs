@@ -3,38 +3,29 @@ using Xunit;
 
 public class OnlineTests
 {
-	[Fact]
-	public void ARecordUploadedAfterARaceComesBackInTheLevelRanking()
+	/// <summary>From the menu through a won level to its results, then the results' ranking
+	/// button.</summary>
+	static void RaceToTheRanking(int levelId)
 	{
-		using (GameServer server = new GameServer().Start())
-		{
-			Play.ToMenu("Chinese");
-			PlayerPrefs.SetString("OL_SERVER", server.Url);
-			Play.RaceLevel(24, 11);
-			Play.ToResults();
-			Assert.False(LevelInfoData.datas[24].NeedUploaded());
-			Assert.NotEqual(0, OnlineSettings.GetIntProperty("OL_USERID"));
-			string time = Utils.ConvertTime2String(LevelInfoData.datas[24].RecordTime);
-			Play.Tap("btnShowBenefit", 8f);
-			Play.Tap("btnUpload", 1f);
-			Assert.True(Play.Shows("[FFFF00]1[-]\n[FFFF00]getModel[-]\n"), Host.Screen());
-			Assert.True(Play.Shows("[FFFF00]" + time + "[-]"));
-			Assert.True(Play.Shows("Chapter 5 Level 1\n"));
-		}
+		Play.RaceLevel(levelId, 11);
+		Play.ToResults();
+		Play.Tap("btnShowBenefit", 8f);
+		Play.Tap("btnUpload", 1f);
 	}
 
 	[Fact]
-	public void TheTabsShowTheRankingsAndARenameShowsInThem()
+	public void ARecordUploadedAfterARaceComesBackInTheRankingsAndARenameShowsInThem()
 	{
 		using (GameServer server = new GameServer().Start())
 		{
-			Play.ToMenu("Chinese");
-			PlayerPrefs.SetString("OL_SERVER", server.Url);
-			OnlineController.Instance.UpdateAll();
-			Host.Step(0.5f);
-			ViewOnline.Show(null);
-			Host.Step(0.5f);
-			Assert.True(Play.Shows("[FFFF00]getModel[-]"));
+			Play.ToMenu("Chinese", server.Url);
+			RaceToTheRanking(24);
+			Assert.False(LevelInfoData.datas[24].NeedUploaded());
+			Assert.NotEqual(0, OnlineSettings.GetIntProperty("OL_USERID"));
+			string time = Utils.ConvertTime2String(LevelInfoData.datas[24].RecordTime);
+			Assert.True(Play.Shows("[FFFF00]1[-]\n[FFFF00]getModel[-]\n"), Host.Screen());
+			Assert.True(Play.Shows("[FFFF00]" + time + "[-]"));
+			Assert.True(Play.Shows("Chapter 5 Level 1\n"));
 			Play.Tap("tabs[1]");
 			Assert.True(Play.Shows("[FFFF00]Broke[-]"));
 			Play.Tap("tabs[3]");
@@ -54,22 +45,25 @@ public class OnlineTests
 	}
 
 	[Fact]
-	public void AFailedConnectionShowsTheErrorAndRetries()
+	public void AFailedConnectionShowsTheErrorAndTheRecordIsUploadedBeforeTheNextRanking()
 	{
 		using (GameServer server = new GameServer().Start())
 		{
-			Play.ToMenu("Chinese");
-			PlayerPrefs.SetString("OL_SERVER", server.Url);
+			Play.ToMenu("Chinese", server.Url);
 			server.Running = false;
-			ViewOnline.Show(null);
-			Host.Step(0.5f);
+			RaceToTheRanking(30);
+			Assert.True(LevelInfoData.datas[30].NeedUploaded());
 			Assert.True(Play.Shows("Cannot reach the server (error 1). Try again?"));
+			Assert.False(Play.Shows("[btnNew]"));
+			Assert.False(Play.Shows("[btnStart]"));
 			server.Running = true;
-			OnlineController.Instance.UpdateAll();
-			Host.Step(0.5f);
-			Play.Tap("btnConfirm", 0.5f);
+			Play.Tap("btnConfirm", 1f);
 			Assert.False(Play.Shows("Cannot reach the server"));
-			Assert.True(Play.Shows("[FFFF00]getModel[-]"));
+			Assert.True(Play.Shows("[btnNew]"));
+			Play.Tap("btnBack");
+			Play.Tap("btnUpload", 1f);
+			Assert.False(LevelInfoData.datas[30].NeedUploaded());
+			Assert.True(Play.Shows("[FFFF00]" + Utils.ConvertTime2String(LevelInfoData.datas[30].RecordTime) + "[-]"), Host.Screen());
 		}
 	}
 }

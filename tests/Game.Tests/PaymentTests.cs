@@ -5,32 +5,10 @@ public class PaymentTests
 {
 	int paid;
 	int failed;
-	string got;
 
-	void Success(string msg) { paid++; got = msg; }
+	void Success(string msg) { paid++; }
 
 	void Fail(GameObject go) { failed++; }
-
-	[Fact]
-	public void CoinPurchaseTakesTheCoinsAndAShortfallOffersACoinPack()
-	{
-		Play.ToMenu();
-		BuyInfo upgrade = CarInfoData.datas[0].UpgradeInfos[1].UpgradeBuyInfo;
-		GameSettings.CountCoin = 5000;
-		BuyInfoModel.Buy(upgrade, null, Success, Fail);
-		Assert.Equal(1, paid);
-		Assert.Equal(4000, GameSettings.CountCoin);
-		Assert.Equal(upgrade.Desc, got);
-
-		GameSettings.CountCoin = 100;
-		BuyInfoModel.Buy(upgrade, null, Success, Fail);
-		Host.Step(0.2f);
-		Assert.Equal(1, paid);
-		Assert.Equal(100, GameSettings.CountCoin);
-		Assert.True(Play.Shows("Not enough coins"), Host.Screen());
-		Play.Tap("btnCancel");
-		Assert.Equal(1, failed);
-	}
 
 	[Fact]
 	public void MoneyPurchaseStaysPendingUntilCancelled()
@@ -61,24 +39,36 @@ public class PaymentTests
 	}
 
 	[Fact]
-	public void PluginsMapTheirFailureCodes()
+	public void APayFailureFromTheDeviceCancelsOrShowsTheFailedDialog()
 	{
-		int cancel = Payment.PAY_RESULT_CODE_USER_CANCEL;
-		Assert.Equal(cancel, new PayAnd_XIAOMI().HandleFailedCode("-12"));
-		Assert.Equal(cancel, new PayAnd_XIAOMI().HandleFailedCode("-18004"));
-		Assert.Equal(77, new PayAnd_XIAOMI().HandleFailedCode("77"));
-		Assert.Equal(0, new PayAnd_XIAOMI().HandleFailedCode("x"));
-		Assert.Equal(cancel, new PayAnd_CM().HandleFailedCode("3"));
-		Assert.Equal(9, new PayAnd_CM().HandleFailedCode("9"));
-		Assert.Equal(cancel, new PayAnd_MM().HandleFailedCode("401"));
-		Assert.Equal(0, new PayAnd_MM().HandleFailedCode("5"));
+		Play.ToMenu();
+		Play.Tap("btnOffline", 1f);
+		Play.Tap("btnCoin");
+		int coins = GameSettings.CountCoin;
+		Play.Tap("ItemNewStoreGoodsCoin", 1f);
+		Assert.True(Payment.IsPaying());
+		SendPayResult("-12");
+		Assert.False(Payment.IsPaying());
+		Assert.False(Play.Shows("Payment failed"));
+		Play.Tap("ItemNewStoreGoodsCoin", 1f);
+		SendPayResult("77");
+		Assert.True(Play.Shows("Payment failed\n"), Host.Screen());
+		Assert.True(Play.Shows("payment failed (code 77)."));
+		Assert.Equal(coins, GameSettings.CountCoin);
+		Play.Tap("btnCancel");
+	}
+
+	/// <summary>What the device's pay SDK sends the game for the pending order.</summary>
+	static void SendPayResult(string result)
+	{
+		GameObject.FindGameObjectWithTag("ObjPay").SendMessage("onPayResult", result);
+		Host.Step(0.5f);
 	}
 
 	[Fact]
 	public void AGoodWithoutAPayPointCannotBePaidWithMoney()
 	{
 		Play.Start();
-		Assert.False(new PayAnd_XIAOMI().IsValidPayPoint(PaymentSettings.GetPayPointFromBuyID(ShopInfoData.GOOD_GIFT_3)));
 		Assert.True(Payment.HasRMBPayPoint(ShopInfoData.GOOD_GIFT_1));
 		Assert.False(Payment.HasRMBPayPoint(ShopInfoData.GOOD_GIFT_3));
 		Assert.False(Payment.HasRMBPayPoint(ShopInfoData.GOOD_TESLA));

@@ -4,19 +4,25 @@ using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: NoGameErrors]
 
 /// <summary>Drives the game as the start program does: a fresh PlayerPrefs file, taps and time.</summary>
 public static class Play
 {
 	public static string Prefs;
 
-	/// <summary>Starts the game on a fresh PlayerPrefs file and lets the preload open the menu.</summary>
-	public static void Start(string language = "English")
+	/// <summary>Starts the game on a fresh PlayerPrefs file, pointed at the game server given as the
+	/// start program does, and lets the preload open the menu.</summary>
+	public static void Start(string language = "English", string server = null)
 	{
 		ResetStatics();
 		Application.systemLanguage = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), language);
 		Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
 		Host.Start(Prefs);
+		if (server != null)
+		{
+			PlayerPrefs.SetString("OL_SERVER", server);
+		}
 		Host.Step(0.5f);
 	}
 
@@ -30,6 +36,7 @@ public static class Play
 		Set(typeof(MainController), "isShowed", false);
 		Set(typeof(MainController), "isFirstIn", true);
 		Set(typeof(Payment), "paying", false);
+		Set(typeof(AbstractController), "lastBackFrame", -1);
 		SceneConstant.isAwardRank = false;
 		AdVedioCallBack.WatchAdNum = 0;
 		Time.timeScale = 1f;
@@ -43,6 +50,7 @@ public static class Play
 	/// <summary>Starts again on the same PlayerPrefs file, as after quitting the game.</summary>
 	public static void Restart()
 	{
+		Assert.Empty(Host.Errors);
 		Host.Start(Prefs);
 		Host.Step(0.5f);
 	}
@@ -99,9 +107,9 @@ public static class Play
 	}
 
 	/// <summary>From a fresh start to the main menu with today's sign-in taken.</summary>
-	public static void ToMenu(string language = "English")
+	public static void ToMenu(string language = "English", string server = null)
 	{
-		Start(language);
+		Start(language, server);
 		Tap("btnSignIn", 2f);
 	}
 
@@ -115,4 +123,14 @@ public class ConfigPlatform : PlatformEditor, PlatformInterface
 	public ConfigPlatform(string config) { this.config = config; }
 
 	string PlatformInterface.UMeng_GetConfigParams(string key) { return config; }
+}
+
+/// <summary>Fails every test in which the game threw: the engine stand-in keeps what the game's
+/// messages and coroutines throw in Host.Errors.</summary>
+public class NoGameErrorsAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+{
+	public override void After(System.Reflection.MethodInfo methodUnderTest)
+	{
+		Assert.Empty(Host.Errors);
+	}
 }

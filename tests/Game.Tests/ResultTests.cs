@@ -99,14 +99,15 @@ public class ResultTests
 	public void TheVideoDoublesTheRaceRewardsAndRatingPaysOnReturn()
 	{
 		Play.ToMenu();
+		int before = GameSettings.CountCoin, pointsBefore = ArchiveInfoManager.SkillPoint;
 		Play.RaceLevel(14, 11);
 		NewResultController result = Play.ToResults();
 		int coins = GameSettings.CountCoin, points = ArchiveInfoManager.SkillPoint;
+		Assert.True(coins > before);
 		Play.Tap("btnShowBenefit", 8f);
 		Play.Tap("adButton_4", 1f);
-		Assert.Equal(coins + AdVedioCallBack.coins, GameSettings.CountCoin);
-		Assert.Equal(points + AdVedioCallBack.points, ArchiveInfoManager.SkillPoint);
-		Assert.True(AdVedioCallBack.coins > 0);
+		Assert.Equal(coins + (coins - before), GameSettings.CountCoin);
+		Assert.Equal(points + (points - pointsBefore), ArchiveInfoManager.SkillPoint);
 		coins = GameSettings.CountCoin;
 		Play.Tap("btnRate");
 		Host.Step(11f);
