@@ -28,8 +28,7 @@ public class CarInfoManager
 				return car.Id;
 			}
 			int classId = entity.GetLimitClassId();
-			List<CarInfo> cars = GetCurrentCarClassListInfo(classId);
-			return GetCurrentCarInfo().ClassType.Id >= classId || cars.Count == 0 ? CurrentCarId() : cars[0].Id;
+			return GetCurrentCarInfo().ClassType.Id >= classId ? CurrentCarId() : GetCurrentCarClassListInfo(classId)[0].Id;
 		}
 	}
 
