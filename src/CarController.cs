@@ -121,7 +121,7 @@ public class CarController : AbstractController
 			// With WatchAdNum set to 4 this yields "adButton_4".
 			string button_s = "adButton_" + AdVedioCallBack.WatchAdNum;
 			
-			Adunion4Unity.Instance.ShowVideoIcon(button_s,(28).ToString(),101,18,264,139,false);
+			Adunion4Unity.Instance.ShowVideoIcon(button_s,(28 - AdVedioCallBack.WatchAdNum).ToString(),101,18,264,139,false);
 			
 		}
 		

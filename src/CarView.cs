@@ -404,12 +404,12 @@ public class CarView : AbstractView
                         break;
                     case (int)LimitType.LimitEnum.LIMIT_CLASS_SELECTABLE:
                         limitTitle = String.Format(i18n.GetString(102), ClassInfoData.datas[LevelInfoManager.GetSelectedLevelInfo().LimitId].ClassTypeName);
-                        // Class ids count up toward S, while ChangeCarByClassId takes 0 = C to 3 =
-                        // S, so 3 - id converts between the two orders.
+                        // Class ids count down toward S (0), while ChangeCarByClassId takes 0 = C to
+                        // 3 = S, so 3 - id converts between the two orders.
                         if (CarInfoManager.GetCurrentCarInfo().ClassType.Id < LevelInfoManager.GetSelectedLevelInfo().LimitId)
                         {
-                            // If the current car's class is below the limit, the game switches to
-                            // a car of the required class.
+                            // If the current car's class is above the limit, the game switches to
+                            // a car of the limit's class.
                             CarInfoManager.ChangeCarByClassId(3 - LevelInfoManager.GetSelectedLevelInfo().LimitId);
                         }
                         break;
@@ -448,12 +448,11 @@ public class CarView : AbstractView
             AdVedioCallBack.WatchAdNum = 4;
         }
         string key = "adButton_" + AdVedioCallBack.WatchAdNum;
-        // The first icon always passes "28", matching a count of 0 in the callback formula.
-        Adunion4Unity.Instance.ShowVideoIcon(key, (28).ToString(), 100, 18, 264, 139, false);
+        Adunion4Unity.Instance.ShowVideoIcon(key, (28 - AdVedioCallBack.WatchAdNum).ToString(), 100, 18, 264, 139, false);
     }
     /// <summary>
-    /// Returns true when the current car breaks a selectable limit: the wrong car, or a class below
-    /// the required one. Other limit types always return false.
+    /// Returns true when the current car breaks a selectable limit: the wrong car, or a class above
+    /// the limit. Other limit types always return false.
     /// </summary>
     public bool CheckLimit()
     {

@@ -164,6 +164,7 @@ public class ExamController : AbstractController
 	public void Init(CommonController controller)
 	{
 		this.commonController = controller;
+		this.examView.commonController = controller;
 		if (this.commonController)
 		{
 			this.commonController.HideCarView();

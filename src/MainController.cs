@@ -255,10 +255,10 @@ public class MainController : AbstractController
     // 打开玩家信息编辑界面
     private void ShowAvatar(GameObject btn)
     {
-        Adunion4Unity.Instance.HiddenVideoIcon();
         UMengConstant.CheckFirstPersonalView();
         // Closes the archive dialog first, so the drawer and the archive are never open together.
         HideArchive(null);
+        Adunion4Unity.Instance.HiddenVideoIcon();
         mainView.panelAvatar.In();
         mainView.btnUserInfo.SetDelegate(this.HideAvatar);
     }

@@ -328,7 +328,7 @@ public class NewResultView : AbstractView {
             // cancel, with no retry.
             if (error == 0 && resp.status != 0)
             {
-                OnlineController.Instance.ShowErrorMessage(resp.status.Value, this.gameObject, DoCancelMatch, DoCancelMatch);
+                OnlineController.Instance.ShowErrorMessage(resp.status.HasValue ? resp.status.Value : OnlineController.ERROR_DATA, this.gameObject, DoCancelMatch, DoCancelMatch);
                 this.panWaiting.gameObject.SetActive(false);
             }
             else
@@ -1163,9 +1163,8 @@ public class NewResultView : AbstractView {
         #endregion
 
         #region 设置关卡时间用于更新中文统计
-        // The stored record is overwritten with this run's total whether or not it improved, and
-        // -1 is written when any lap failed. The record check above must run before this line,
-        // because it reads the previous value.
+        // The setter keeps only a better time (or the first one). The record check above must run
+        // before this line, because it reads the previous value.
         currentLevelInfo1.RecordTime = totalTime1;
         if (totalTime1 == -1) {
             if (currentLevelInfo1.RaceType.Id == 2) {

@@ -37,8 +37,8 @@ public class ReadyGo : MonoBehaviour
         if(!this.sprite.cachedGameObject.activeSelf)
         {
             this.sprite.cachedGameObject.SetActive(true);
-            // After being hidden, any non-zero number counts as a change and animates again.
-            currentNum = 0;
+            // After being hidden, any number counts as a change, so 0 hides the sprite again.
+            currentNum = -1;
         }
        
         if (currentNum != num)

@@ -335,7 +335,7 @@ public class ShopInfoAXData
 		1, // carRank
 		0, // freeMinutes
 		null, // advTime
-		1, // parCount
+		2, // parCount
 		0, // parNumber
 		null, // goodName
 		null, // goodDesribe

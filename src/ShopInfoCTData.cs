@@ -370,7 +370,7 @@ public class ShopInfoCTData
 						g_needType: 1,
 						g_needCount: 0,
 						g_discount: null,
-						g_tickType: 1,
+						g_tickType: 2,
 						g_tickNum: 0,
 						g_coin: null,
 						g_coupons: null,

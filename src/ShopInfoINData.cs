@@ -193,7 +193,7 @@ public class ShopInfoINData
 		new ShopInfo(GOOD_N2O_2,40005,454,"SHOP_N2O","All",1,0,120,8f,3,GOOD_PNT_3,null,null,null,null,455,null,456,457),		
 		new ShopInfo(GOOD_N2O_3,40006,454,"SHOP_N2O","All",1,0,900,6f,3,500,null,null,null,null,455,null,456,457),
 
-		new ShopInfo(GOOD_CAMARO,40007,458,"SHOP_CAR","All",0,1,0,null,1,0,null,null,null,null,459,null,460,461),
+		new ShopInfo(GOOD_CAMARO,40007,458,"SHOP_CAR","All",0,1,0,null,2,0,null,null,null,null,459,null,460,461),
 		new ShopInfo(GOOD_TESLA,40008,458,"SHOP_CAR","All",0,1,28000,null,2,1,null,null,null,null,459,null,460,461),
 		new ShopInfo(GOOD_PSCH911,40009,458,"SHOP_CAR","All",0,0,120,null,2,2,null,null,null,null,459,null,460,461),								
 		new ShopInfo(GOOD_AUDIR8,40010,458,"SHOP_CAR","All",0,1,128000,null,2,3,null,null,null,null,459,null,460,461),

@@ -114,7 +114,7 @@ public class ShopInfoMIData
 		new ShopInfo(GOOD_N2O_1,40004,454,"SHOP_N2O","All",1,0,600,null,3,GOOD_TRY_LAMBO750,null,null,null,null,  455,null,456,457),
 		new ShopInfo(GOOD_N2O_2,40005,454,"SHOP_N2O","All",1,0,1200,8.0f,3,GOOD_COIN_4,null,null,null,null,  455,null,456,457),
 		new ShopInfo(GOOD_N2O_3,40006,454,"SHOP_N2O","All",1,0,1800,6.0f,3,150,null,null,null,null,  455,null,456,457),
-		new ShopInfo(GOOD_CAMARO,40007,458,"SHOP_CAR","All",0,1,0,null,1,0,null,null,null,null,     459,null,460,461),
+		new ShopInfo(GOOD_CAMARO,40007,458,"SHOP_CAR","All",0,1,0,null,2,0,null,null,null,null,     459,null,460,461),
 		new ShopInfo(GOOD_TESLA,40008,458,"SHOP_CAR","All",0,1,28000,null,2,1,null,null,null,null,  459,null,460,461),
 		new ShopInfo(GOOD_PSCH911,40009,458,"SHOP_CAR","All",0,0,800,null,2,2,null,null,null,null,  459,null,460,461),
 		new ShopInfo(GOOD_AUDIR8,40010,458,"SHOP_CAR","All",0,1,180000,null,2,3,null,null,null,null,  459,null,460,461),

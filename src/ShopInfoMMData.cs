@@ -198,7 +198,7 @@ public class ShopInfoMMData
 		shopInfoArray[GOOD_N2O_3] = new ShopInfo(GOOD_N2O_3, 40006, 454, "SHOP_N2O", "All", 1, 0, 1800, 6f, 3, 150, null, null, null, null, 455, null, 456, 457);
 		// Car rows are identical apart from id, product code, the two flags, price and the running
 		// value 0 to 15. That value follows the order of the car constants.
-		shopInfoArray[GOOD_CAMARO] = new ShopInfo(GOOD_CAMARO, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, null, 1, 0, null, null, null, null, 459, null, 460, 461);
+		shopInfoArray[GOOD_CAMARO] = new ShopInfo(GOOD_CAMARO, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, null, 2, 0, null, null, null, null, 459, null, 460, 461);
 		shopInfoArray[GOOD_TESLA] = new ShopInfo(GOOD_TESLA, 40008, 458, "SHOP_CAR", "All", 0, 1, 28000, null, 2, 1, null, null, null, null, 459, null, 460, 461);
 		shopInfoArray[GOOD_PSCH911] = new ShopInfo(GOOD_PSCH911, 40009, 458, "SHOP_CAR", "All", 0, 0, 800, null, 2, 2, null, null, null, null, 459, null, 460, 461);
 		shopInfoArray[GOOD_AUDIR8] = new ShopInfo(GOOD_AUDIR8, 40010, 458, "SHOP_CAR", "All", 0, 1, 128000, null, 2, 3, null, null, null, null, 459, null, 460, 461);

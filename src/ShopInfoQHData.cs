@@ -132,7 +132,7 @@ public class ShopInfoQHData
 		new ShopInfo(3, 40004, 454, "SHOP_N2O", "All", 1, 0, 200, null, 3, 10, null, null, null, null, 455, null, 456, 457),
 		new ShopInfo(4, 40005, 454, "SHOP_N2O", "All", 1, 0, 800, 8f, 3, 50, null, null, null, null, 455, null, 456, 457),
 		new ShopInfo(5, 40006, 454, "SHOP_N2O", "All", 1, 0, 1800, 6f, 3, 150, null, null, null, null, 455, null, 456, 457),
-		new ShopInfo(6, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, null, 1, 0, null, null, null, null, 459, null, 460, 461),
+		new ShopInfo(6, 40007, 458, "SHOP_CAR", "All", 0, 1, 0, null, 2, 0, null, null, null, null, 459, null, 460, 461),
 		new ShopInfo(7, 40008, 458, "SHOP_CAR", "All", 0, 1, 28000, null, 2, 1, null, null, null, null, 459, null, 460, 461),
 		new ShopInfo(8, 40009, 458, "SHOP_CAR", "All", 0, 0, 800, null, 2, 2, null, null, null, null, 459, null, 460, 461),
 		new ShopInfo(9, 40010, 458, "SHOP_CAR", "All", 0, 1, 170000, null, 2, 3, null, null, null, null, 459, null, 460, 461),

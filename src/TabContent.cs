@@ -162,8 +162,8 @@ public class TabContent : MonoBehaviour
 	{
 		if (error == 0)
 		{
-			// status null also counts as failure; a nonzero status goes to the error dialog like a
-			// network error.
+			// A nonzero status goes to the error dialog like a network error; a missing one as a data
+			// error.
 			if (dataProvider.GetResponse().status == 0 && dataProvider.GetResponse().status != null)
 			{
 				RefreshTable();
@@ -172,7 +172,7 @@ public class TabContent : MonoBehaviour
 			}
 			else
 			{
-				error = dataProvider.GetResponse().status.Value;
+				error = dataProvider.GetResponse().status.HasValue ? dataProvider.GetResponse().status.Value : OnlineController.ERROR_DATA;
 				ShowErrorMessage(error);
 			}
 		}

@@ -24,9 +24,11 @@ public class InterfaceTests
 		Play.Tap("btnUserInfo");
 		Assert.True(Open(drawer));
 		Assert.True(Play.Shows("[btnSaveName]"));
+		Assert.False(Play.Shows("[N2OButton]"));
 		Host.Key(KeyCode.Escape);
 		Assert.False(Open(drawer));
 		Assert.False(Play.Shows("[btnSaveName]"));
+		Assert.True(Play.Shows("[N2OButton]"));
 	}
 
 	static bool Open(DrawerAnimationWidget drawer)
