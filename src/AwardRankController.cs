@@ -48,7 +48,7 @@ public class AwardRankController : AbstractController
 		ResponseAwardRankQuery rsp = response as ResponseAwardRankQuery;
 		if (error != 0 || rsp.status != 0)
 		{
-			OnlineController.Instance.ShowErrorMessage(error != 0 ? error : (rsp.status.HasValue ? rsp.status.Value : OnlineController.ERROR_DATA), gameObject, LoadMatches, Back);
+			OnlineController.Instance.ShowErrorMessage(error != 0 ? error : rsp.status.Value, gameObject, LoadMatches, Back);
 			return;
 		}
 		AwardRankManager.Instance.matches = rsp.matchList == null ? new System.Collections.Generic.List<EntityAwardRank>() : rsp.matchList;
@@ -118,7 +118,7 @@ public class AwardRankController : AbstractController
 			{
 				online.ShowWaiting(false, string.Empty);
 			}
-			OnlineController.Instance.ShowErrorMessage(error != 0 ? error : (rsp.status.HasValue ? rsp.status.Value : OnlineController.ERROR_DATA), gameObject, null, null);
+			OnlineController.Instance.ShowErrorMessage(error != 0 ? error : rsp.status.Value, gameObject, null, null);
 			return;
 		}
 		EntityAwardRank match = AwardRankManager.CurrentEntity;
@@ -162,7 +162,7 @@ public class AwardRankController : AbstractController
 				ResponseAwardRankRecode answer = rsp as ResponseAwardRankRecode;
 				if (error != 0 || answer.status != 0)
 				{
-					OnlineController.Instance.ShowErrorMessage(error != 0 ? error : (answer.status.HasValue ? answer.status.Value : OnlineController.ERROR_DATA), gameObject, null, null);
+					OnlineController.Instance.ShowErrorMessage(error != 0 ? error : answer.status.Value, gameObject, null, null);
 					return;
 				}
 				AwardRankManager.CurrentEntity.SetPrefabValue(EntityAwardRank.InterfaceEnum.writeAwardInfo, 1);

@@ -485,10 +485,7 @@ public class LevelInfo
             SetProperty(PROPERTY_RECORDID, (int)@record.levelId, (int)response.raceId);
         }
         // A status of -1 stored here is what IsBlack reports.
-        if (response.status != null)
-        {
-            SetProperty(PROPERTY_STATUS, (int)@record.levelId, (int)response.status);
-        }
+        SetProperty(PROPERTY_STATUS, (int)@record.levelId, (int)response.status);
 
         if (response.status != null && response.status <= 0)
         {

@@ -328,7 +328,7 @@ public class NewResultView : AbstractView {
             // cancel, with no retry.
             if (error == 0 && resp.status != 0)
             {
-                OnlineController.Instance.ShowErrorMessage(resp.status.HasValue ? resp.status.Value : OnlineController.ERROR_DATA, this.gameObject, DoCancelMatch, DoCancelMatch);
+                OnlineController.Instance.ShowErrorMessage(resp.status.Value, this.gameObject, DoCancelMatch, DoCancelMatch);
                 this.panWaiting.gameObject.SetActive(false);
             }
             else

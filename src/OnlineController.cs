@@ -10,7 +10,7 @@ using UnityEngine;
 /// Talks to the game's server (OnlineSettings.ServerUrl): each request is posted as JSON to its
 /// command's path and the answer read into its Response class. Callbacks get (request, response,
 /// error): error 0 on success, ERROR_NETWORK when the server cannot be reached, ERROR_DATA when its
-/// answer cannot be read.
+/// answer cannot be read or has no status.
 /// </summary>
 public class OnlineController : MonoBehaviour
 {
@@ -45,12 +45,12 @@ public class OnlineController : MonoBehaviour
 		}
 	}
 
-	private void Post<T>(string command, object request, Action<object, object, int> callback) where T : class
+	private void Post<T>(string command, object request, Action<object, object, int> callback) where T : ResponseQueryBase
 	{
 		StartCoroutine(PostEnumerator<T>(command, Encoding.UTF8.GetBytes(JsonSerializer.Serialize(request, request.GetType(), json)), request, callback));
 	}
 
-	private IEnumerator PostEnumerator<T>(string command, byte[] body, object request, Action<object, object, int> callback) where T : class
+	private IEnumerator PostEnumerator<T>(string command, byte[] body, object request, Action<object, object, int> callback) where T : ResponseQueryBase
 	{
 		int ticket = nextTicket++;
 		while (ticket != serving)
@@ -71,7 +71,7 @@ public class OnlineController : MonoBehaviour
 		}
 	}
 
-	private IEnumerator Send<T>(string command, byte[] body, object request, Action<object, object, int> callback) where T : class
+	private IEnumerator Send<T>(string command, byte[] body, object request, Action<object, object, int> callback) where T : ResponseQueryBase
 	{
 		string server = OnlineSettings.ServerUrl;
 		if (string.IsNullOrEmpty(server))
@@ -96,7 +96,7 @@ public class OnlineController : MonoBehaviour
 		{
 			Debug.Log("online " + command + ": " + e.Message);
 		}
-		callback(request, response, response == null ? ERROR_DATA : 0);
+		callback(request, response, response == null || response.status == null ? ERROR_DATA : 0);
 	}
 
 	/// <summary>

@@ -162,8 +162,8 @@ public class TabContent : MonoBehaviour
 	{
 		if (error == 0)
 		{
-			// A nonzero status goes to the error dialog like a network error; a missing one as a data
-			// error.
+			// status null also counts as failure; a nonzero status goes to the error dialog like a
+			// network error.
 			if (dataProvider.GetResponse().status == 0 && dataProvider.GetResponse().status != null)
 			{
 				RefreshTable();
@@ -172,7 +172,7 @@ public class TabContent : MonoBehaviour
 			}
 			else
 			{
-				error = dataProvider.GetResponse().status.HasValue ? dataProvider.GetResponse().status.Value : OnlineController.ERROR_DATA;
+				error = dataProvider.GetResponse().status.Value;
 				ShowErrorMessage(error);
 			}
 		}
