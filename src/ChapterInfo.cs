@@ -100,13 +100,13 @@ public class ChapterInfo
 	{
 		get
 		{
-			int num = 0;
+			int stars = 0;
 			// Assumes each chapter has at least six levels; fewer throws.
 			for (int i = 0; i < 6; i++)
 			{
-				num += this.LevelInfos[i].UnlockStars;
+				stars += this.LevelInfos[i].UnlockStars;
 			}
-			return num;
+			return stars;
 		}
 	}
 

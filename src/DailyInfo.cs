@@ -47,7 +47,7 @@ public class DailyInfo
             {
                 return string.Format(i18n.GetString(450), countAward);
             }
-            else if (mGoodType.Id == (int)(int)TypeInfoManager.TypeInfoId.BUY_N2O)                  //N2O氮氧化合物
+            else if (mGoodType.Id == (int)TypeInfoManager.TypeInfoId.BUY_N2O)                  //N2O氮氧化合物
             {
                 return string.Format(i18n.GetString(454), countAward);
             }

@@ -24,13 +24,13 @@ public class ExamController : AbstractController
 	private void Awake()
 	{
 		this.examView = base.GetComponent<ExamView>();
-		this.examView.delSelectPrev = new UIEventListener.VoidDelegate(this.SelectPrev);
-		this.examView.delSelectNext = new UIEventListener.VoidDelegate(this.SelectNext);
-		this.examView.delShowCarSelect = new UIEventListener.VoidDelegate(this.ShowDetail);
-		this.examView.delBack = new UIEventListener.VoidDelegate(this.Back);
+		this.examView.delSelectPrev = this.SelectPrev;
+		this.examView.delSelectNext = this.SelectNext;
+		this.examView.delShowCarSelect = this.ShowDetail;
+		this.examView.delBack = this.Back;
 		this.examView.commonController = this.commonController;
 		// Swipes count only below 5/6 of the screen height, which keeps the title bar area out.
-		this.posMaxY = 0.8333333f * (float)Screen.height;
+		this.posMaxY = 0.8333333f * Screen.height;
 	}
 
 	private void ShowDetail(GameObject btn)
@@ -67,25 +67,22 @@ public class ExamController : AbstractController
 			Touch touch = Input.GetTouch(0);
 			if (touch.position.y < this.posMaxY)
 			{
-				Touch touch2 = Input.GetTouch(0);
-				if (touch2.phase == TouchPhase.Began)
+				if (touch.phase == TouchPhase.Began)
 				{
-					this.posClickXBegin = Input.GetTouch(0).position.x;
+					this.posClickXBegin = touch.position.x;
 					this.isBegin = true;
 				}
 				else
 				{
-					Touch touch3 = Input.GetTouch(0);
-					if (touch3.phase == TouchPhase.Ended && this.isBegin)
+					if (touch.phase == TouchPhase.Ended && this.isBegin)
 					{
-						this.posClickXEnd = Input.GetTouch(0).position.x;
+						this.posClickXEnd = touch.position.x;
 						this.isBegin = false;
 					}
 				}
 			}
 		}
-		Vector3 mousePosition = Input.mousePosition;
-		if (Input.GetMouseButton(0) && mousePosition.y < this.posMaxY)
+		if (Input.GetMouseButton(0) && Input.mousePosition.y < this.posMaxY)
 		{
 			if (Input.GetMouseButtonDown(0))
 			{
@@ -101,20 +98,20 @@ public class ExamController : AbstractController
 		// Zero marks "unset", so a press exactly at x = 0 is not counted.
 		if (this.posClickXBegin != 0f && this.posClickXEnd != 0f)
 		{
-			float num = Mathf.Abs(this.posClickXEnd - this.posClickXBegin);
+			float absDistance = Mathf.Abs(this.posClickXEnd - this.posClickXBegin);
 			// Threshold scales with screen width: at ratio 1 a drag of 101 px turns the page, 100
 			// does not.
-			if (num > 100f * Constant.ratioWidth)
+			if (absDistance > 100f * Constant.ratioWidth)
 			{
 				// Dragging right goes to the previous page, left to the next.
 				if (this.posClickXEnd > this.posClickXBegin)
 				{
-					this.SelectPrevPage(new int?((int)num));
-					Debug.Log("absDistance : " + num);
+					this.SelectPrevPage((int)absDistance);
+					Debug.Log("absDistance : " + absDistance);
 				}
 				else
 				{
-					this.SelectNextPage(new int?((int)num));
+					this.SelectNextPage((int)absDistance);
 				}
 			}
 			this.posClickXBegin = 0f;
@@ -155,10 +152,10 @@ public class ExamController : AbstractController
 
 	protected void ShowCarSelectInvoke()
 	{
-		CarController.entry = 2;
-		CarView.entry = 0;
+		CarController.entry = (int)CarController.EntryEnum.exam;
+		CarView.entry = (int)CarView.EntryEnum.normal;
 		AudioUtil.PlaySoundEffect(this.examView.soundContinue);
-		SceneConstant.ReplaceScene(this, new int?(2), SceneConstant.EFFECTINDEX.DIRECTION);
+		SceneConstant.ReplaceScene(this, (int)FightModeEnum.EXAM, SceneConstant.EFFECTINDEX.DIRECTION);
 	}
 
 	public void Init(CommonController controller)

@@ -100,7 +100,7 @@ public class ExamView : AbstractView
 
 	private void Awake()
 	{
-		this.viewScroll.GetComponent<UIPanel>().depth = 0;
+		this.viewScroll.GetComponent<UIPanel>().depth = DEPTH_VIEW_SCROLL;
 		this.titleBar.gameObject.AddComponent<UIPanel>();
 		// The static entry is consumed once and reset to 0.
 		this.entryCurrent = ExamView.entry;
@@ -111,13 +111,9 @@ public class ExamView : AbstractView
 	public void Resume()
 	{
 		this.titleBar.UpdateData(null);
-		using (List<ItemExamWidget>.Enumerator enumerator = this.itemExamList.GetEnumerator())
+		foreach (ItemExamWidget item in this.itemExamList)
 		{
-			while (enumerator.MoveNext())
-			{
-				ItemExamWidget current = enumerator.Current;
-				current.ShowInfo();
-			}
+			item.ShowInfo();
 		}
 	}
 
@@ -125,12 +121,12 @@ public class ExamView : AbstractView
 	{
 		this.imgPrev.SetDelegate(this.delSelectPrev);
 		this.imgNext.SetDelegate(this.delSelectNext);
-		TweenPosition componentInChildren = this.imgPrev.GetComponentInChildren<TweenPosition>();
-		componentInChildren.from = Vector3.Scale(componentInChildren.from, new Vector3(Constant.ratioWidth, Constant.ratioHeight, 1f));
-		componentInChildren.to = Vector3.Scale(componentInChildren.to, new Vector3(Constant.ratioWidth, Constant.ratioHeight, 1f));
-		TweenPosition componentInChildren2 = this.imgNext.GetComponentInChildren<TweenPosition>();
-		componentInChildren2.from = Vector3.Scale(componentInChildren2.from, new Vector3(Constant.ratioWidth, Constant.ratioHeight, 1f));
-		componentInChildren2.to = Vector3.Scale(componentInChildren2.to, new Vector3(Constant.ratioWidth, Constant.ratioHeight, 1f));
+		TweenPosition tweenPrev = this.imgPrev.GetComponentInChildren<TweenPosition>();
+		tweenPrev.from = Vector3.Scale(tweenPrev.from, new Vector3(Constant.ratioWidth, Constant.ratioHeight, 1f));
+		tweenPrev.to = Vector3.Scale(tweenPrev.to, new Vector3(Constant.ratioWidth, Constant.ratioHeight, 1f));
+		TweenPosition tweenNext = this.imgNext.GetComponentInChildren<TweenPosition>();
+		tweenNext.from = Vector3.Scale(tweenNext.from, new Vector3(Constant.ratioWidth, Constant.ratioHeight, 1f));
+		tweenNext.to = Vector3.Scale(tweenNext.to, new Vector3(Constant.ratioWidth, Constant.ratioHeight, 1f));
 		this.titleBar.btnBack.SetDelegate(this.delBack);
 		this.titleBar.SetNeededController(base.GetComponent<ExamController>(), this.commonController);
 		this.titleBar.SetStateSingleLine(i18n.GetString(178), null);
@@ -146,7 +142,7 @@ public class ExamView : AbstractView
 		yield return 0;
 		for (int i = 0; i < LevelInfoManager.GetExamChapter().LevelInfos.Count; i++)
 		{
-			ItemExamWidget itemExam = ItemExamWidget.Create(this, this.itemGrid, i, base.GetComponent<ExamController>(), this.commonController, this.delShowCarSelect, new UIEventListener.VoidDelegate(this.Refresh));
+			ItemExamWidget itemExam = ItemExamWidget.Create(this, this.itemGrid, i, base.GetComponent<ExamController>(), this.commonController, this.delShowCarSelect, this.Refresh);
 			this.itemExamList.Add(itemExam);
 			itemExam.Hide();
 		}
@@ -182,18 +178,17 @@ public class ExamView : AbstractView
 		float x = this.itemExamList[GameSettings.IndexExamPage].transform.localPosition.x;
 		for (int i = 0; i < this.itemExamList.Count; i++)
 		{
-			int indexExamPage = GameSettings.IndexExamPage;
 			// The offset in whole pages truncates toward zero; with 10 pages, an item 5 pages left
 			// is moved 10 widths right.
-			int num = (int)((x - this.itemExamList[i].transform.localPosition.x) / (1920f * Constant.ratioWidth));
-			if (num >= LevelInfoManager.GetExamChapter().LevelInfos.Count / 2)
+			int pageOffset = (int)((x - this.itemExamList[i].transform.localPosition.x) / (1920f * Constant.ratioWidth));
+			if (pageOffset >= LevelInfoManager.GetExamChapter().LevelInfos.Count / 2)
 			{
-				this.itemExamList[i].transform.localPosition += new Vector3((float)(1920 * LevelInfoManager.GetExamChapter().LevelInfos.Count) * Constant.ratioWidth, 0f, 0f);
+				this.itemExamList[i].transform.localPosition += new Vector3(1920 * LevelInfoManager.GetExamChapter().LevelInfos.Count * Constant.ratioWidth, 0f, 0f);
 				Debug.Log("Update tranform moved : " + i);
 			}
-			else if (num <= -LevelInfoManager.GetExamChapter().LevelInfos.Count / 2)
+			else if (pageOffset <= -LevelInfoManager.GetExamChapter().LevelInfos.Count / 2)
 			{
-				this.itemExamList[i].transform.localPosition -= new Vector3((float)(1920 * LevelInfoManager.GetExamChapter().LevelInfos.Count) * Constant.ratioWidth, 0f, 0f);
+				this.itemExamList[i].transform.localPosition -= new Vector3(1920 * LevelInfoManager.GetExamChapter().LevelInfos.Count * Constant.ratioWidth, 0f, 0f);
 				Debug.Log("Update tranform moved : " + i);
 			}
 		}
@@ -214,9 +209,9 @@ public class ExamView : AbstractView
 		}
 		// Scroll position and clip centre are set together, so the saved page appears without
 		// animation.
-		this.viewScroll.transform.localPosition = new Vector3((float)(-this.itemWidth * GameSettings.IndexExamPage), -50f * Constant.ratioChanged, 0f);
-		this.viewScroll.GetComponent<UIPanel>().clipRange = new Vector4((float)(this.itemWidth * GameSettings.IndexExamPage), 0f, 800f, 400f);
-		this.StartUpdateLevelPageIndex(0, new int?(0));
+		this.viewScroll.transform.localPosition = new Vector3(-this.itemWidth * GameSettings.IndexExamPage, -50f * Constant.ratioChanged, 0f);
+		this.viewScroll.GetComponent<UIPanel>().clipRange = new Vector4(this.itemWidth * GameSettings.IndexExamPage, 0f, 800f, 400f);
+		this.StartUpdateLevelPageIndex(0, 0);
 	}
 
 	/// <summary>
@@ -269,9 +264,9 @@ public class ExamView : AbstractView
 
 	public void ShowPanMain()
 	{
-		this.viewScroll.GetComponent<UIPanel>().depth = 0;
+		this.viewScroll.GetComponent<UIPanel>().depth = DEPTH_VIEW_SCROLL;
 		this.titleBar.GetComponent<DrawerAnimationWidget>().In();
-		this.panMain.GetComponent<SwitchWidget>().Pos = new Vector3?(new Vector3(0f, 0f, 0f));
+		this.panMain.GetComponent<SwitchWidget>().Pos = new Vector3(0f, 0f, 0f);
 		this.isMoveable = true;
 	}
 
@@ -282,7 +277,7 @@ public class ExamView : AbstractView
 	{
 		this.viewScroll.GetComponent<UIPanel>().depth = -2;
 		this.titleBar.GetComponent<DrawerAnimationWidget>().Out();
-		this.panMain.GetComponent<SwitchWidget>().Pos = new Vector3?(new Vector3(-1000f, 0f, 0f));
+		this.panMain.GetComponent<SwitchWidget>().Pos = new Vector3(-1000f, 0f, 0f);
 		this.isMoveable = false;
 	}
 
