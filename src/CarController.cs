@@ -307,7 +307,7 @@ public class CarController : AbstractController
 		// A recorded previous scene wins over the entry-based choice.
 		if (SceneConstant.SceneLast != -1) 
 		{
-			SceneConstant.ReplaceScene(this, 1, SceneConstant.SceneLast);
+			SceneConstant.ReplaceScene(this, (int)FightModeEnum.CAR_LIB, SceneConstant.SceneLast);
 		}
 		else
 		{
@@ -320,13 +320,13 @@ public class CarController : AbstractController
 			{
 				Debug.Log("+++ Car back Invoke 3");
 				// Chapter 9 returns to scene 2, every other chapter to scene 0.
-				if(LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
+				if(LevelInfoManager.GetSelectedLevelInfo().ChapterId == ChapterInfoData.CPT_EXAM)
 				{
-					SceneConstant.ReplaceScene(this, 1, 2);
+					SceneConstant.ReplaceScene(this, (int)FightModeEnum.CAR_LIB, (int)FightModeEnum.EXAM);
 				}
 				else
 				{
-					SceneConstant.ReplaceScene(this, 1, 0);
+					SceneConstant.ReplaceScene(this, (int)FightModeEnum.CAR_LIB, (int)FightModeEnum.OFFLINE);
 				}
 			}
 		}
@@ -336,7 +336,7 @@ public class CarController : AbstractController
 	
 	void GotoLevelView(GameObject button)
 	{
-		SceneConstant.ReplaceScene(this, 1, 0);
+		SceneConstant.ReplaceScene(this, (int)FightModeEnum.CAR_LIB, (int)FightModeEnum.OFFLINE);
 	}
 	
 	

@@ -385,7 +385,7 @@ public class CarView : AbstractView
                 numberLimit = String.Format(i18n.GetString(79), LevelInfoManager.GetSelectedLevelInfo().ChapterId + 1, LevelInfoManager.GetSelectedLevelInfo().Id % 6 + 1, LevelInfoManager.GetSelectedLevelInfo().TrackInfo.TrackName + " " + LevelInfoManager.GetSelectedLevelInfo().RaceType.ModeName);
                 // Chapter 9 is labelled as an exam, with its number counted from the first level
                 // of the exam chapter.
-                if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
+                if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == ChapterInfoData.CPT_EXAM)
                 {
                     numberLimit = "L-" + (LevelInfoManager.GetSelectedLevelInfo().Id - LevelInfoManager.GetExamChapter().LevelInfos[0].Id + 1) + " " + i18n.GetString(383);
                 }

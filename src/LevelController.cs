@@ -171,9 +171,9 @@ public class LevelController : AbstractController
 	
 	protected void ShowCarSelectInvoke()
 	{
-		CarController.entry = 1;
-		CarView.entry = 0;
-		SceneConstant.ReplaceScene (this, 0, 1);
+		CarController.entry = (int)CarController.EntryEnum.level;
+		CarView.entry = (int)CarView.EntryEnum.normal;
+		SceneConstant.ReplaceScene (this, (int)FightModeEnum.OFFLINE, (int)FightModeEnum.CAR_LIB);
 	}
 	
 	public void Init(CommonController controller)

@@ -344,7 +344,7 @@ public class LevelInfo
 	{
 		get
 		{
-			if(ChapterId==9)
+			if(ChapterId==ChapterInfoData.CPT_EXAM)
 			{
 				return 0;
 			}
@@ -364,7 +364,7 @@ public class LevelInfo
 	{
 		get
 		{
-			if(ChapterId==9)
+			if(ChapterId==ChapterInfoData.CPT_EXAM)
 			{
 				// A chapter 9 level gives no skill points once the current achievement reaches its
 				// archive id.

@@ -52,8 +52,8 @@ public class NewResultController : AbstractController
 
 	private void BackToCarView(GameObject button)
 	{
-		CarController.entry = 3;
-		SceneConstant.ShowCommonScene(1);
+		CarController.entry = (int)CarController.EntryEnum.result;
+		SceneConstant.ShowCommonScene((int)FightModeEnum.CAR_LIB);
 	}
 
 	private void Continue(GameObject button)
@@ -75,9 +75,9 @@ public class NewResultController : AbstractController
 		{
 			PlatformUtil.Instance.QX_ShowInterstitial();
 		}
-		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
+		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == ChapterInfoData.CPT_EXAM)
 		{
-			SceneConstant.ShowCommonScene(2);
+			SceneConstant.ShowCommonScene((int)FightModeEnum.EXAM);
 		}
 		else
 		{
@@ -87,14 +87,14 @@ public class NewResultController : AbstractController
 
 	private void ReturnToLevel(GameObject btn)
 	{
-		SceneConstant.ShowCommonScene(0);
+		SceneConstant.ShowCommonScene((int)FightModeEnum.OFFLINE);
 	}
 
 	private void RetrySuccess(string msg)
 	{
 		Remove();
 		UnityEngine.Object.Destroy(base.gameObject);
-		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
+		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == ChapterInfoData.CPT_EXAM)
 		{
 			LevelInfoManager.BuyExam(LevelInfoManager.GetSelectedLevelInfo().Id);
 		}
@@ -105,7 +105,7 @@ public class NewResultController : AbstractController
 	{
 		UnityEngine.Debug.Log("+++ Retry");
 		Adunion4Unity.Instance.HiddenVideoIcon();
-		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
+		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == ChapterInfoData.CPT_EXAM)
 		{
 			BuyInfoModel.Buy(LevelInfoManager.GetSelectedLevelInfo().TicketInfo.BuyInfo, this, RetrySuccess, null);
 		}
@@ -119,7 +119,7 @@ public class NewResultController : AbstractController
 	{
 		if (LevelInfoManager.GetSelectedLevelInfo().Id + 1 == LevelInfoManager.GetExamChapter().LevelInfos[0].Id)
 		{
-			SceneConstant.ShowCommonScene(0);
+			SceneConstant.ShowCommonScene((int)FightModeEnum.OFFLINE);
 		}
 		else
 		{
@@ -155,7 +155,7 @@ public class NewResultController : AbstractController
 	private void UpdateResultUMeng()
 	{
 		LevelInfo selectedLevelInfo = LevelInfoManager.GetSelectedLevelInfo();
-		if (selectedLevelInfo.ChapterId == 9 || selectedLevelInfo.ChapterId == 0)
+		if (selectedLevelInfo.ChapterId == ChapterInfoData.CPT_EXAM || selectedLevelInfo.ChapterId == ChapterInfoData.CPT_1)
 		{
 			string text = "FPSR" + selectedLevelInfo.GID;
 			if (PlayerPrefs.GetInt(text, 0) == 0)
@@ -233,7 +233,7 @@ public class NewResultController : AbstractController
 				if (hero.standing < 3)
 				{
 					flag = true;
-					if (selectedLevelInfo.ChapterId != 9)
+					if (selectedLevelInfo.ChapterId != ChapterInfoData.CPT_EXAM)
 					{
 						add = 3 - hero.standing;
 						if (selectedLevelInfo.UnlockStars == 0)
@@ -247,7 +247,7 @@ public class NewResultController : AbstractController
 				if (hero.finishedStatus == 0)
 				{
 					flag = true;
-					if (selectedLevelInfo.ChapterId != 9)
+					if (selectedLevelInfo.ChapterId != ChapterInfoData.CPT_EXAM)
 					{
 						if (hero.totalTime < selectedLevelInfo.TimeLimitPassStandard[0])
 						{
@@ -272,7 +272,7 @@ public class NewResultController : AbstractController
 				if (hero.finishedStatus == 0 && hero.standing < 2)
 				{
 					flag = true;
-					if (selectedLevelInfo.ChapterId != 9)
+					if (selectedLevelInfo.ChapterId != ChapterInfoData.CPT_EXAM)
 					{
 						add = 3 - hero.standing;
 						if (selectedLevelInfo.UnlockStars == 0)
@@ -283,7 +283,7 @@ public class NewResultController : AbstractController
 				}
 				break;
 			}
-			if (selectedLevelInfo.ChapterId == 9)
+			if (selectedLevelInfo.ChapterId == ChapterInfoData.CPT_EXAM)
 			{
 				if (hero.standing != 0)
 				{
@@ -298,7 +298,7 @@ public class NewResultController : AbstractController
 			resultView.UpdateResult(flag, hero.standing + 1, hero, registers, isUnlockedStars, add);
 			if (flag)
 			{
-				if (selectedLevelInfo.ChapterId == 9)
+				if (selectedLevelInfo.ChapterId == ChapterInfoData.CPT_EXAM)
 				{
 					ViewOnline.CurrentExam = selectedLevelInfo.Id;
 				}
@@ -344,7 +344,7 @@ public class NewResultController : AbstractController
 	private void ShowOnlineView(GameObject go)
 	{
 		LevelInfo level = LevelInfoManager.GetSelectedLevelInfo();
-		if (level.ChapterId == 9)
+		if (level.ChapterId == ChapterInfoData.CPT_EXAM)
 		{
 			ViewOnline.Show(null, null, ViewOnline.TabEnum.Exam, ViewOnline.CurrentLevel, level.Id);
 		}

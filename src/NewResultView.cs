@@ -370,7 +370,7 @@ public class NewResultView : AbstractView {
     }
 
     void Back() {
-        SceneConstant.ShowCommonScene(3);
+        SceneConstant.ShowCommonScene((int)FightModeEnum.AWARDRANK);
     }
 
     private void ShowPanelBenefit(GameObject btn)
@@ -525,7 +525,7 @@ public class NewResultView : AbstractView {
     private void BackToCarViewForUpgrade(GameObject btn)
     {
         CarView.rmdCarId = -1;
-        CarView.entry = 4;
+        CarView.entry = (int)CarView.EntryEnum.resultFailBetterCar;
         delBackToCarView(null);
     }
 
@@ -534,7 +534,7 @@ public class NewResultView : AbstractView {
     {
         // 為推薦車添加逻辑
         CarView.rmdCarId = betterCarId;
-        CarView.entry = 4;
+        CarView.entry = (int)CarView.EntryEnum.resultFailBetterCar;
         delBackToCarView(null);
     }
 
@@ -794,7 +794,7 @@ public class NewResultView : AbstractView {
             }
 
             #region Exam level
-            if (currentLevelInfo1.ChapterId == 9) {
+            if (currentLevelInfo1.ChapterId == ChapterInfoData.CPT_EXAM) {
                 this.btnUpload.SetDelegate(this.delReturnToLevel);
                 btnRetry.Hide();
                 btnShowBenefit.SetDelegate(ShowPanelExamBenefit);
@@ -941,7 +941,7 @@ public class NewResultView : AbstractView {
             UMengConstant.OnEvent("Pass", string.Format("{0}_FailCnt", currentLevelInfo1.GID));
 
             #region Exam level
-            if (currentLevelInfo1.ChapterId == 9) {
+            if (currentLevelInfo1.ChapterId == ChapterInfoData.CPT_EXAM) {
                 panelStar.SetActive(false);
                 imgPass.gameObject.SetActive(true);
                 imgPass.spriteName = "TextFAIL";
@@ -1062,7 +1062,7 @@ public class NewResultView : AbstractView {
         #endregion
 
         #region Check if first pass
-        if (isWin && currentLevelInfo1.ChapterId != 9) {
+        if (isWin && currentLevelInfo1.ChapterId != ChapterInfoData.CPT_EXAM) {
             if (isFirstPass) {
                 GameSettings.AddCountCoin(currentLevelInfo1.FirstPassRewardCoin);
                 // The first-pass skill point goes only to levels at or above the current rank that
@@ -1218,7 +1218,7 @@ public class NewResultView : AbstractView {
 
         #region BenefitValue
         if (isWin) {
-            if (currentLevelInfo1.ChapterId == 9) {
+            if (currentLevelInfo1.ChapterId == ChapterInfoData.CPT_EXAM) {
                 // A rank promotion is detected by comparing the rank captured before ObtainByExam
                 // with the current one. Text and analytics events are produced only when it
                 // changed.

@@ -19,7 +19,7 @@ public static class RaceConst
 		get
 		{
 			LevelInfo level = LevelInfoManager.GetSelectedLevelInfo();
-			return level.Id < GUIDE_LEVEL_COUNT && level.ChapterId == 0 && level.UnlockStars == 0;
+			return level.Id < GUIDE_LEVEL_COUNT && level.ChapterId == ChapterInfoData.CPT_1 && level.UnlockStars == 0;
 		}
 	}
 }

@@ -190,7 +190,7 @@ public abstract class RaceUIBase : AbstractController, PE_IUserInput, ItemSettin
 
     protected void ExitMatchConfirm(GameObject btn)
     {
-        SceneConstant.ShowCommonScene(3);
+        SceneConstant.ShowCommonScene((int)FightModeEnum.AWARDRANK);
     }
 
     /// <summary>

@@ -148,12 +148,12 @@ public class TabRecord : TabContent
 		LevelInfo currentLevelInfo = LevelInfoManager.GetLevelInfoByLevelId(localLevelID);
 		// Chapter 9 holds the exams; an unbought exam opens the exam shop page, index =
 		// localLevelID - 54 (exam 56 gives page 2).
-		if (currentLevelInfo.ChapterId == 9)
+		if (currentLevelInfo.ChapterId == ChapterInfoData.CPT_EXAM)
 		{
 			if (!LevelInfoManager.IsExamBuyed(currentLevelInfo.Id))
 			{
 				GameSettings.IndexExamPage = localLevelID - 54;
-				SceneConstant.ShowCommonScene(2);
+				SceneConstant.ShowCommonScene((int)FightModeEnum.EXAM);
 				return;
 			}
 		}
@@ -163,13 +163,13 @@ public class TabRecord : TabContent
 			if (LevelInfoManager.IsLevelLocked(currentLevelInfo.ChapterId, currentLevelInfo.Id))
 			{
 				GameSettings.IndexLevelPage = currentLevelInfo.ChapterId;
-				SceneConstant.ShowCommonScene(0);
+				SceneConstant.ShowCommonScene((int)FightModeEnum.OFFLINE);
 				return;
 			}
 		}
 		LevelInfoManager.SetSelectedLevelInfo(localLevelID);
-		CarController.entry = 0;
-		SceneConstant.ShowCommonScene(1);
+		CarController.entry = (int)CarController.EntryEnum.main;
+		SceneConstant.ShowCommonScene((int)FightModeEnum.CAR_LIB);
 	}
 
 	private void InitLevelButtons()
