@@ -94,7 +94,7 @@ public class NewResultController : AbstractController
 	{
 		Remove();
 		UnityEngine.Object.Destroy(base.gameObject);
-		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == ChapterInfoData.CPT_EXAM)
+		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
 		{
 			LevelInfoManager.BuyExam(LevelInfoManager.GetSelectedLevelInfo().Id);
 		}
@@ -105,7 +105,7 @@ public class NewResultController : AbstractController
 	{
 		UnityEngine.Debug.Log("+++ Retry");
 		Adunion4Unity.Instance.HiddenVideoIcon();
-		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == ChapterInfoData.CPT_EXAM)
+		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
 		{
 			BuyInfoModel.Buy(LevelInfoManager.GetSelectedLevelInfo().TicketInfo.BuyInfo, this, RetrySuccess, null);
 		}
@@ -126,9 +126,9 @@ public class NewResultController : AbstractController
 			LevelInfoManager.SetSelectedLevelInfo(LevelInfoManager.GetSelectedLevelInfo().Id + 1);
 			LevelInfo selectedLevelInfo = LevelInfoManager.GetSelectedLevelInfo();
 			VehicleInfo vehicleInfo = new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, CarInfoManager.GetCurrentCarInfo());
-			AIInfo[] array = AIInfoManager.GetAIInfosByLevelId(selectedLevelInfo.Id);
+			AIInfo[] aiInfos = AIInfoManager.GetAIInfosByLevelId(selectedLevelInfo.Id);
 			LevelConfig levelConfig = RaceConfig.GetLevelConfig(selectedLevelInfo, vehicleInfo);
-			RaceGhostManager.StartNornalLevel(levelConfig, vehicleInfo, array.Length + 1);
+			RaceGhostManager.StartNornalLevel(levelConfig, vehicleInfo, aiInfos.Length + 1);
 		}
 	}
 
@@ -157,10 +157,10 @@ public class NewResultController : AbstractController
 		LevelInfo selectedLevelInfo = LevelInfoManager.GetSelectedLevelInfo();
 		if (selectedLevelInfo.ChapterId == ChapterInfoData.CPT_EXAM || selectedLevelInfo.ChapterId == ChapterInfoData.CPT_1)
 		{
-			string text = "FPSR" + selectedLevelInfo.GID;
-			if (PlayerPrefs.GetInt(text, 0) == 0)
+			string key = "FPSR" + selectedLevelInfo.GID;
+			if (PlayerPrefs.GetInt(key, 0) == 0)
 			{
-				PlayerPrefs.SetInt(text, 1);
+				PlayerPrefs.SetInt(key, 1);
 				UMengConstant.OnEvent("FPSR", string.Format("{0}_FPS_{1}_{2}", selectedLevelInfo.GID, UMengConstant.FormatFPS(FPSCounter2.minimumFPS, FPSCounter2.averageFPS), QualityManager.GetQualityLevel()));
 			}
 		}
@@ -174,7 +174,7 @@ public class NewResultController : AbstractController
 
 	private void OnApplicationPause(bool isPause)
 	{
-		if ((double)savedRateTime > 0.0 && !isPause && (double)(Time.realtimeSinceStartup - savedRateTime) > 10.0)
+		if (savedRateTime > 0f && !isPause && Time.realtimeSinceStartup - savedRateTime > 10f)
 		{
 			GameSettings.IsRated = 1;
 			ToastWidget.Toast(resultView.parentPan, "add 10000 coins and 10 nitros");
@@ -224,7 +224,7 @@ public class NewResultController : AbstractController
 			GameSettings.MaxRaceLevelPassed = selectedLevelInfo.GID;
 			LevelInfoManager.UseExam(selectedLevelInfo.Id);
 			NGUITools.PlaySound(resultAudio, NGUITools.soundVolume);
-			bool flag = false;
+			bool isWin = false;
 			bool isUnlockedStars = false;
 			int add = 0;
 			switch (selectedLevelInfo.RaceType.Id)
@@ -232,7 +232,7 @@ public class NewResultController : AbstractController
 			case 0:
 				if (hero.standing < 3)
 				{
-					flag = true;
+					isWin = true;
 					if (selectedLevelInfo.ChapterId != ChapterInfoData.CPT_EXAM)
 					{
 						add = 3 - hero.standing;
@@ -243,10 +243,10 @@ public class NewResultController : AbstractController
 					}
 				}
 				break;
-			case 1:
+			case ModeInfoData.MODE_TIME:
 				if (hero.finishedStatus == 0)
 				{
-					flag = true;
+					isWin = true;
 					if (selectedLevelInfo.ChapterId != ChapterInfoData.CPT_EXAM)
 					{
 						if (hero.totalTime < selectedLevelInfo.TimeLimitPassStandard[0])
@@ -268,10 +268,10 @@ public class NewResultController : AbstractController
 					}
 				}
 				break;
-			case 2:
+			case ModeInfoData.MODE_OUT:
 				if (hero.finishedStatus == 0 && hero.standing < 2)
 				{
-					flag = true;
+					isWin = true;
 					if (selectedLevelInfo.ChapterId != ChapterInfoData.CPT_EXAM)
 					{
 						add = 3 - hero.standing;
@@ -287,16 +287,16 @@ public class NewResultController : AbstractController
 			{
 				if (hero.standing != 0)
 				{
-					flag = false;
+					isWin = false;
 				}
 			}
 			float recordTime = selectedLevelInfo.RecordTime;
-			if (flag && (recordTime <= 0f || hero.totalTime < recordTime))
+			if (isWin && (recordTime <= 0f || hero.totalTime < recordTime))
 			{
 				selectedLevelInfo.SaveRecord(hero);
 			}
-			resultView.UpdateResult(flag, hero.standing + 1, hero, registers, isUnlockedStars, add);
-			if (flag)
+			resultView.UpdateResult(isWin, hero.standing + 1, hero, registers, isUnlockedStars, add);
+			if (isWin)
 			{
 				if (selectedLevelInfo.ChapterId == ChapterInfoData.CPT_EXAM)
 				{
@@ -317,8 +317,8 @@ public class NewResultController : AbstractController
 		else
 		{
 			bool newRecord = false;
-			float recordTime2 = selectedLevelInfo.RecordTime;
-			if (recordTime2 <= 0f || hero.totalTime < recordTime2)
+			float recordTime = selectedLevelInfo.RecordTime;
+			if (recordTime <= 0f || hero.totalTime < recordTime)
 			{
 				newRecord = true;
 			}
@@ -364,7 +364,7 @@ public class NewResultController : AbstractController
 		GameObject obj = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/NewViewResult"));
 		NewResultController newResultController = obj.GetComponent<NewResultController>();
 		newResultController.Init(registers);
-		return obj.GetComponent<NewResultController>();
+		return newResultController;
 	}
 
 	public void VideoCallbackResult()

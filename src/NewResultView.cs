@@ -599,10 +599,10 @@ public class NewResultView : AbstractView {
                         totalTime += laps[i].time;
                     }
                     else {
-                        if (currentLevelInfo.RaceType.Id == 2) {
+                        if (currentLevelInfo.RaceType.Id == ModeInfoData.MODE_OUT) {
                             labelLap2[i].text = i18n.GetString(135);
                         }
-                        if (currentLevelInfo.RaceType.Id == 1) {
+                        if (currentLevelInfo.RaceType.Id == ModeInfoData.MODE_TIME) {
                             labelLap2[i].text = i18n.GetString(136);
                         }
 
@@ -670,11 +670,11 @@ public class NewResultView : AbstractView {
                 }
             }
             else {
-                if (currentLevelInfo.RaceType.Id == 2) {
+                if (currentLevelInfo.RaceType.Id == ModeInfoData.MODE_OUT) {
                     labelTotalTime.text = i18n.GetString(135);
                     labelTotalRecord.gameObject.SetActive(false);
                 }
-                if (currentLevelInfo.RaceType.Id == 1) {
+                if (currentLevelInfo.RaceType.Id == ModeInfoData.MODE_TIME) {
                     labelTotalTime.text = i18n.GetString(136);
                     labelTotalRecord.gameObject.SetActive(false);
                 }
@@ -692,7 +692,7 @@ public class NewResultView : AbstractView {
                         labelPlayerNames[i].text = "[FFFF00]" + registers[i].vehicle.namePlayer + "[-]";
                         labelPlayerCarNames[i].text = "[FFFF00]" + registers[i].vehicle.carName + "[-]";
 
-                        if (currentLevelInfo.RaceType.Id == 2) {
+                        if (currentLevelInfo.RaceType.Id == ModeInfoData.MODE_OUT) {
                             
                             // In race type 2, only the first two finishing places show a time.
                             // Everyone from third place on shows the elimination text.
@@ -703,7 +703,7 @@ public class NewResultView : AbstractView {
                                 labelTimes[i].text = "[FFFF00]" + Utils.ConvertTime2String(registers[i].totalTime) + "[-]";
                             }
                         }
-                        else if (currentLevelInfo.RaceType.Id == 1) {
+                        else if (currentLevelInfo.RaceType.Id == ModeInfoData.MODE_TIME) {
                             if (registers[i].totalTime < 0) {
                                 labelTimes[i].text = "[FFFF00]" + i18n.GetString(136) + "[-]";
                             }
@@ -720,7 +720,7 @@ public class NewResultView : AbstractView {
                         labelPlayerNames[i].text = registers[i].vehicle.namePlayer;
                         labelPlayerCarNames[i].text = registers[i].vehicle.carName;
 
-                        if (currentLevelInfo.RaceType.Id == 2) {
+                        if (currentLevelInfo.RaceType.Id == ModeInfoData.MODE_OUT) {
                             
                             if (i > 1){
                                 labelTimes[i].text = i18n.GetString(135);
@@ -729,7 +729,7 @@ public class NewResultView : AbstractView {
                                 labelTimes[i].text = Utils.ConvertTime2String(registers[i].totalTime);
                             }
                         }
-                        else if (currentLevelInfo.RaceType.Id == 1) {
+                        else if (currentLevelInfo.RaceType.Id == ModeInfoData.MODE_TIME) {
 
                             // In race type 1, an opponent counts as not finished if they didn't
                             // complete the laps or went over the slowest pass standard,
@@ -1041,10 +1041,10 @@ public class NewResultView : AbstractView {
                     totalTime1 += laps1[i].time;
                 }
                 else {
-                    if (currentLevelInfo1.RaceType.Id == 2) {
+                    if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_OUT) {
                         labelLap2[i].text = i18n.GetString(135);
                     }
-                    if (currentLevelInfo1.RaceType.Id == 1) {
+                    if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_TIME) {
                         labelLap2[i].text = i18n.GetString(136);
                     }
 
@@ -1151,11 +1151,11 @@ public class NewResultView : AbstractView {
             }
         }
         else {
-            if (currentLevelInfo1.RaceType.Id == 2) {
+            if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_OUT) {
                 labelTotalTime.text = i18n.GetString(135);
                 labelTotalRecord.gameObject.SetActive(false);
             }
-            if (currentLevelInfo1.RaceType.Id == 1) {
+            if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_TIME) {
                 labelTotalTime.text = i18n.GetString(136);
                 labelTotalRecord.gameObject.SetActive(false);
             }
@@ -1167,10 +1167,10 @@ public class NewResultView : AbstractView {
         // before this line, because it reads the previous value.
         currentLevelInfo1.RecordTime = totalTime1;
         if (totalTime1 == -1) {
-            if (currentLevelInfo1.RaceType.Id == 2) {
+            if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_OUT) {
                 labelTime.text = i18n.GetString(135);
             }
-            if (currentLevelInfo1.RaceType.Id == 1) {
+            if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_TIME) {
                 labelTime.text = i18n.GetString(136);
             }
         }
@@ -1180,7 +1180,7 @@ public class NewResultView : AbstractView {
         #endregion
 
         #region RegularRace
-        if (currentLevelInfo1.RaceType.Id == 1) {
+        if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_TIME) {
 
             // Each row shows one pass standard. The star count is printed in reverse (Length - i),
             // so row 0 is the highest-star standard. The sign shows how far under or over this run
@@ -1305,7 +1305,7 @@ public class NewResultView : AbstractView {
                     labelPlayerNames[i].text = "[FFFF00]" + registers[i].vehicle.namePlayer + "[-]";
                     labelPlayerCarNames[i].text = "[FFFF00]" + registers[i].vehicle.carName + "[-]";
 
-                    if (currentLevelInfo1.RaceType.Id == 2) {
+                    if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_OUT) {
                         if (i > 1) {
                             labelTimes[i].text = "[FFFF00]" + i18n.GetString(135) + "[-]";
                         }
@@ -1313,7 +1313,7 @@ public class NewResultView : AbstractView {
                             labelTimes[i].text = "[FFFF00]" + Utils.ConvertTime2String(registers[i].totalTime) + "[-]";
                         }
                     }
-                    else if (currentLevelInfo1.RaceType.Id == 1)
+                    else if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_TIME)
                     {
                         if (registers[i].totalTime < 0) {
                             labelTimes[i].text = "[FFFF00]" + i18n.GetString(136) + "[-]";
@@ -1332,7 +1332,7 @@ public class NewResultView : AbstractView {
                     labelPlayerNames[i].text = registers[i].vehicle.namePlayer;
                     labelPlayerCarNames[i].text = registers[i].vehicle.carName;
 
-                    if (currentLevelInfo1.RaceType.Id == 2) {
+                    if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_OUT) {
                         if (i > 1) {
                             labelTimes[i].text = i18n.GetString(135);
                         }
@@ -1340,7 +1340,7 @@ public class NewResultView : AbstractView {
                             labelTimes[i].text = Utils.ConvertTime2String(registers[i].totalTime);
                         }
                     }
-                    else if (currentLevelInfo1.RaceType.Id == 1)
+                    else if (currentLevelInfo1.RaceType.Id == ModeInfoData.MODE_TIME)
                     {
                         if (!registers[i].isFinishedLaps || (registers[i].totalTime > currentLevelInfo1.TimeLimitPassStandard[2]))
                         {

@@ -148,12 +148,12 @@ public class TabRecord : TabContent
 		LevelInfo currentLevelInfo = LevelInfoManager.GetLevelInfoByLevelId(localLevelID);
 		// Chapter 9 holds the exams; an unbought exam opens the exam shop page, index =
 		// localLevelID - 54 (exam 56 gives page 2).
-		if (currentLevelInfo.ChapterId == ChapterInfoData.CPT_EXAM)
+		if (currentLevelInfo.ChapterId == 9)
 		{
 			if (!LevelInfoManager.IsExamBuyed(currentLevelInfo.Id))
 			{
 				GameSettings.IndexExamPage = localLevelID - 54;
-				SceneConstant.ShowCommonScene((int)FightModeEnum.EXAM);
+				SceneConstant.ShowCommonScene(2);
 				return;
 			}
 		}
