@@ -892,7 +892,7 @@ public void SetNeededController(AbstractController controller, CommonController 
             else
             {
                 btnMain.SetFGImg(i18n.GetString(642));
-                btnMain.SetDelegate(new UIEventListener.VoidDelegate(StartGame));
+                btnMain.SetDelegate(StartGame);
 
             }
             imgLock.SetActive(false);

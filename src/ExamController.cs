@@ -23,7 +23,7 @@ public class ExamController : AbstractController
 
 	private void Awake()
 	{
-		this.examView = base.GetComponent<ExamView>();
+		this.examView = GetComponent<ExamView>();
 		this.examView.delSelectPrev = this.SelectPrev;
 		this.examView.delSelectNext = this.SelectNext;
 		this.examView.delShowCarSelect = this.ShowDetail;
@@ -40,7 +40,7 @@ public class ExamController : AbstractController
 
 	private void Start()
 	{
-		base.PushView(this);
+		PushView(this);
 		this.examView.SetNeededController(this, this.commonController);
 	}
 
@@ -147,7 +147,7 @@ public class ExamController : AbstractController
 	{
 		UMengConstant.CheckFirstClickCar();
 		// Invoked by name, so renaming ShowCarSelectInvoke breaks this call silently.
-		base.Invoke("ShowCarSelectInvoke", 1f);
+		Invoke("ShowCarSelectInvoke", 1f);
 	}
 
 	protected void ShowCarSelectInvoke()
@@ -179,7 +179,7 @@ public class ExamController : AbstractController
 			return;
 		}
 		this.examView.MoveOut();
-		base.Invoke("BackInvoke", 0.1f);
+		Invoke("BackInvoke", 0.1f);
 	}
 
 	protected void BackInvoke()

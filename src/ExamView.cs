@@ -128,9 +128,9 @@ public class ExamView : AbstractView
 		tweenNext.from = Vector3.Scale(tweenNext.from, new Vector3(Constant.ratioWidth, Constant.ratioHeight, 1f));
 		tweenNext.to = Vector3.Scale(tweenNext.to, new Vector3(Constant.ratioWidth, Constant.ratioHeight, 1f));
 		this.titleBar.btnBack.SetDelegate(this.delBack);
-		this.titleBar.SetNeededController(base.GetComponent<ExamController>(), this.commonController);
+		this.titleBar.SetNeededController(GetComponent<ExamController>(), this.commonController);
 		this.titleBar.SetStateSingleLine(i18n.GetString(178), null);
-		base.StartCoroutine(this.Init());
+		StartCoroutine(this.Init());
 	}
 
 	/// <summary>
@@ -142,7 +142,7 @@ public class ExamView : AbstractView
 		yield return 0;
 		for (int i = 0; i < LevelInfoManager.GetExamChapter().LevelInfos.Count; i++)
 		{
-			ItemExamWidget itemExam = ItemExamWidget.Create(this, this.itemGrid, i, base.GetComponent<ExamController>(), this.commonController, this.delShowCarSelect, this.Refresh);
+			ItemExamWidget itemExam = ItemExamWidget.Create(this, this.itemGrid, i, GetComponent<ExamController>(), this.commonController, this.delShowCarSelect, this.Refresh);
 			this.itemExamList.Add(itemExam);
 			itemExam.Hide();
 		}

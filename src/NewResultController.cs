@@ -93,7 +93,7 @@ public class NewResultController : AbstractController
 	private void RetrySuccess(string msg)
 	{
 		Remove();
-		UnityEngine.Object.Destroy(base.gameObject);
+		UnityEngine.Object.Destroy(gameObject);
 		if (LevelInfoManager.GetSelectedLevelInfo().ChapterId == 9)
 		{
 			LevelInfoManager.BuyExam(LevelInfoManager.GetSelectedLevelInfo().Id);

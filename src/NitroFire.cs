@@ -124,7 +124,7 @@ public class NitroFire : MonoBehaviour
             // -45.
             Vector3 v3 = p.InverseTransformPoint(cameraTransform.position);
 
-            float angle = 57.29578f * Mathf.Atan2(v3.x, v3.y);
+            float angle = Mathf.Rad2Deg * Mathf.Atan2(v3.x, v3.y);
             v3 = t.localEulerAngles;
             v3.z = -angle;
             t.localEulerAngles = v3;

@@ -104,8 +104,8 @@ public class OnlineController : MonoBehaviour
 	/// </summary>
 	public void ShowErrorMessage(int error, GameObject owner, UIEventListener.VoidDelegate confirm, UIEventListener.VoidDelegate cancel)
 	{
-		int text = error == ERROR_NETWORK ? 43 : error == ERROR_DATA ? 44 : 47;
-		ComponentConstant.CreateDialog(null, owner, null, i18n.GetString(42), string.Format(i18n.GetString(text), error), confirm, cancel);
+		int textId = error == ERROR_NETWORK ? 43 : error == ERROR_DATA ? 44 : 47;
+		ComponentConstant.CreateDialog(null, owner, null, i18n.GetString(42), string.Format(i18n.GetString(textId), error), confirm, cancel);
 	}
 
 	public void QuerySmsSupport(RequestSmsSupport req, Action<object, object, int> callback)
