@@ -104,7 +104,7 @@ public class ArchiveInfo
 		this.mSkillPoint = skillPoint;
 		// The exam flag is read from PlayerPrefs once, at construction, keyed by id, so rank 3
 		// uses "ObtainArchiveByExam3".
-		this.bIsObtainedByExam = (PlayerPrefs.GetInt("ObtainArchiveByExam" + this.mId, 0) == 1);
+		this.bIsObtainedByExam = (PlayerPrefs.GetInt(OBTAIN_ARCHIVE_BY_EXAM + this.mId, 0) == 1);
 		this.mN2OAddon = n2oAddon;
 	}
 
@@ -115,7 +115,7 @@ public class ArchiveInfo
 	public void ObtainByExam()
 	{
 		this.bIsObtainedByExam = true;
-		PlayerPrefs.SetInt("ObtainArchiveByExam" + this.mId, 1);
+		PlayerPrefs.SetInt(OBTAIN_ARCHIVE_BY_EXAM + this.mId, 1);
 		// Only raises the total; a player already above the threshold keeps their points.
 		if (ArchiveInfoManager.SkillPoint < this.mSkillPoint)
 		{

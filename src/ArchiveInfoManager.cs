@@ -23,7 +23,7 @@ public class ArchiveInfoManager
 			if (ArchiveInfoManager.SkillPoint < value)
 			{
 				ArchiveInfoManager.mSkillPoint = value.ToString();
-				PlayerPrefs.SetString("CurrentArchivementSkillPoint", ArchiveInfoManager.mSkillPoint);
+				PlayerPrefs.SetString(CURRENT_ARCHIVEMENT_SKILL_POINT, ArchiveInfoManager.mSkillPoint);
 			}
 		}
 	}
@@ -48,7 +48,7 @@ public class ArchiveInfoManager
 
 	public static void Init()
 	{
-		ArchiveInfoManager.mSkillPoint = PlayerPrefs.GetString("CurrentArchivementSkillPoint", "0");
+		ArchiveInfoManager.mSkillPoint = PlayerPrefs.GetString(CURRENT_ARCHIVEMENT_SKILL_POINT, "0");
 		ArchiveInfoManager.GetCurrentArchivement();
 	}
 
